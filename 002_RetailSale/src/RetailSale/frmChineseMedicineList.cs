@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Data;
+using Newtonsoft.Json.Linq;
+
+namespace RetailSale
+{
+    // SKELETON: compile-only placeholder, to be replaced by the working dialog
+    public partial class frmChineseMedicineList : BaseForm
+    {
+        public string PName;
+        public DataRow Ret;
+    }
+}

@@ -1,0 +1,7 @@
+namespace RetailSale
+{
+    // SKELETON: to be joined to frmSalesRegistration
+    public class frmPrescriptionOnline : frmSalesRegistration
+    {
+    }
+}

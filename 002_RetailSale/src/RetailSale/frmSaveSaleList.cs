@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Data;
+using Newtonsoft.Json.Linq;
+
+namespace RetailSale
+{
+    // SKELETON: compile-only placeholder, to be replaced by the working dialog
+    public partial class frmSaveSaleList : BaseForm
+    {
+        public DataRow Ret;
+    }
+}
