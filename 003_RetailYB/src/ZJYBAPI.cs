@@ -15,8 +15,18 @@ namespace RetailYB
     /// </summary>
     public static class ZJYBAPI
     {
-        public const string ApiUrl = "http://10.249.83.128:80";
-        public const string NationEcTranUrl = "http://10.249.81.107/localcfc/api/hsecfc/localQrCodeQuery";
+        /// <summary>
+        /// Insurance addresses come from Config/YBConfig.json beside the program; the fixed
+        /// addresses are only the fallback when the file has no such key.
+        /// </summary>
+        public static readonly string ApiUrl = Setting("ApiUrl", "http://10.249.83.128:80");
+        public static readonly string NationEcTranUrl = Setting("NationEcTranUrl", "http://10.249.81.107/localcfc/api/hsecfc/localQrCodeQuery");
+
+        private static string Setting(string name, string fallback)
+        {
+            string value = BzJson.ReadJson(System.Windows.Forms.Application.StartupPath + "/Config/YBConfig.json").Value<string>(name);
+            return string.IsNullOrEmpty(value) ? fallback : value;
+        }
 
         #region 读卡器--加解密API
         [DllImport("CardReaderDLL.dll", CharSet = CharSet.Ansi, SetLastError = true, CallingConvention = CallingConvention.StdCall)]
