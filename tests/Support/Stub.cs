@@ -9,7 +9,8 @@ namespace Tests.Support
     /// </summary>
     public static class Stub
     {
-        public const int Port = 5181;
+        /// <summary>STUB_PORT chooses another port, so that two test runs can go side by side.</summary>
+        public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("STUB_PORT") ?? "5181");
         public static readonly StubServer.Server Server;
 
         static Stub()
