@@ -94,19 +94,22 @@ namespace Pin.WinForm
         public static DataGridViewLinkColumn NewLinkColumn(string HeaderText, string DataPropertyName, int Width)
         {
             // Link colours are fixed so a visited link looks the same as an unvisited one, even
-            // though visited state is tracked.
-            return new DataGridViewLinkColumn()
+            // though visited state is tracked. The colours go on the cell template, which the
+            // column's colour properties stand for: under Mono those setters need a grid.
+            DataGridViewLinkColumn column = new DataGridViewLinkColumn()
             {
                 HeaderText = HeaderText,
                 DataPropertyName = DataPropertyName,
                 Name = DataPropertyName,
-                ActiveLinkColor = System.Drawing.Color.White,
                 LinkBehavior = LinkBehavior.SystemDefault,
-                LinkColor = System.Drawing.Color.Blue,
                 TrackVisitedState = true,
                 Width = Width,
-                VisitedLinkColor = System.Drawing.Color.Blue
             };
+            DataGridViewLinkCell cell = (DataGridViewLinkCell)column.CellTemplate;
+            cell.ActiveLinkColor = System.Drawing.Color.White;
+            cell.LinkColor = System.Drawing.Color.Blue;
+            cell.VisitedLinkColor = System.Drawing.Color.Blue;
+            return column;
         }
 
         /// <summary>

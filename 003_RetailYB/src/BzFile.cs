@@ -91,7 +91,7 @@ namespace RetailYB
         static bool upload(string fileName, int partNumber, int totalParts, byte[] data, string contentmd5, string UploadId, string FileServiceUrl, string UpLoadFilePath)
         {
             StringBuilder UploadUrl = new StringBuilder();
-            UploadUrl.Append(FileServiceUrl + string.Format("/Manage/FileUpload/Upload?PartNumber={0}", partNumber));
+            UploadUrl.Append(FileServiceUrl + string.Format("?PartNumber={0}", partNumber));
             UploadUrl.Append(string.Format("&TotalNumber={0}", totalParts));
             UploadUrl.Append(string.Format("&PartSize={0}", data.Length));
             UploadUrl.Append("&FileName=" + fileName);
