@@ -1,6 +1,7 @@
 // Stand-in for the store server and the insurance centre: an HttpListener on 127.0.0.1 that
 // keeps its state in memory, loaded from the JSON files in seed/, and computes each answer from
-// the request. Each area of the API lives in its own Server.<Area>.cs file with a Register<Area>
+// the request. Seed files are read in name order; an array key that two files hold gets both
+// files' rows. Each area of the API lives in its own Server.<Area>.cs file with a Register<Area>
 // method; every such method is called at start.
 using System;
 using System.Collections.Generic;
@@ -62,7 +63,9 @@ namespace StubServer
             {
                 foreach (var p in JObject.Parse(File.ReadAllText(file, Encoding.UTF8)).Properties())
                 {
-                    Data[p.Name] = p.Value;
+                    // Two seed files may each add rows to one table.
+                    if (Data[p.Name] is JArray rows && p.Value is JArray more) rows.Merge(more);
+                    else Data[p.Name] = p.Value;
                 }
             }
             foreach (MethodInfo m in GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
