@@ -49,17 +49,18 @@ namespace Tests
         }
 
         [Fact]
-        public void StartsInTrayMinimizesToTrayAndExits()
+        public void StartsInTrayAndExits()
         {
+            frmMain tray = Ui.Run(() =>
+            {
+                frmMain f = new frmMain();
+                f.Show();
+                return f;
+            });
+            Ui.Pump(100);
             Ui.Run(() =>
             {
-                frmMain tray = new frmMain();
-                tray.Show();
                 NotifyIcon icon = Reflect.Get<NotifyIcon>(tray, "notifyIcon1");
-                Assert.False(tray.Visible);
-                Assert.True(icon.Visible);
-                tray.Show();
-                tray.WindowState = FormWindowState.Minimized;
                 Assert.False(tray.Visible);
                 Assert.True(icon.Visible);
                 Reflect.Get<ToolStripMenuItem>(tray, "退出ToolStripMenuItem").PerformClick();

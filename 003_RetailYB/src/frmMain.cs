@@ -13,14 +13,18 @@ namespace RetailYB
         public static bool IsDoing = false;
         private void frmMain_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again while ShowInTaskbar below recreates the handle; that second
+            // Load would start a second timer, and every task would be sent twice.
+            if (RecreatingHandle) return;
             // Ticks every 60,000 ms and repeats because AutoReset is true. Only ZJYBDo is attached
             // here.
             System.Timers.Timer TM = new System.Timers.Timer(1000*60);
             TM.Elapsed += new System.Timers.ElapsedEventHandler(ZJYBDo);
             TM.AutoReset = true;
             TM.Enabled = true;
-            // At startup the form is hidden and only the tray icon is left.
-            this.Hide();
+            // At startup the form is hidden and only the tray icon is left. Show makes the form
+            // visible after Load returns, so the hiding is queued to run after that.
+            this.BeginInvoke(new Action(this.Hide));
             this.notifyIcon1.Visible = true;
             this.ShowInTaskbar = true;
             this.Opacity = 1;

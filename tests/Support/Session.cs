@@ -22,6 +22,8 @@ namespace Tests.Support
         public static frmLogin ShowLogin()
         {
             WriteUpgradeConfig();
+            // As Program.Main does before it opens the login form.
+            BzModule.keyboardConfigs = BzJson.ReadJarray(Application.StartupPath + "/Config/KeyboardConfig.json").ToObject<System.Collections.Generic.List<KeyboardConfig>>();
             return Ui.Run(() =>
             {
                 frmLogin login = new frmLogin();

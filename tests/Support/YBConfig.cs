@@ -10,7 +10,7 @@ namespace Tests.Support
     /// Points Config/YBConfig.json under Application.StartupPath, where the tray program and
     /// ZJYBAPI read their addresses, at this run's stub server (StoreKey 1) until disposed, then
     /// puts back what was there. Under `dotnet test` StartupPath is the SDK's test host folder,
-    /// shared by every run on the machine, so a lock on YBConfig.json.lock makes runs take turns.
+    /// shared by every run on the machine, so a lock file in the temp folder makes runs take turns.
     /// </summary>
     public sealed class YBConfig : IDisposable
     {
@@ -21,7 +21,7 @@ namespace Tests.Support
         public YBConfig()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            gate = new FileStream(file + ".lock", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            gate = new FileStream(Path.Combine(Path.GetTempPath(), "YBConfig.json.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
             for (int i = 0; ; i++)
             {
                 try { gate.Lock(0, 1); break; }

@@ -1,7 +1,14 @@
 namespace RetailSale
 {
-    // SKELETON: to be joined to frmSalesRegistration
+    /// <summary>
+    /// 登记销售:销售登记窗口只显示登记一节
+    /// </summary>
     public class frmRegisterSale : frmSalesRegistration
     {
+        public frmRegisterSale()
+        {
+            IsShowRegister = true;
+            CheckRequired();
+        }
     }
 }

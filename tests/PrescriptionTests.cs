@@ -1,0 +1,288 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using RetailSale;
+using Tests.Support;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Prescription fetch (key 117) and the sales registration at checkout, with its dialogs.</summary>
+    public class PrescriptionTests
+    {
+        private static JArray T(string name) => Stub.Server.Table(name);
+
+        /// <summary>Logs in, with receipt printing off and the sale screen's control options as given.</summary>
+        private static frmMain Open(bool registerSale = false)
+        {
+            Ui.Reset();
+            frmMain main = Session.OpenMain();
+            Ui.Run(() =>
+            {
+                Reflect.Get<Label>(main, "PrintStatus").Text = "关";
+                main.IsCheckSpecial = true;
+                main.IsRegisterSale = registerSale;
+                main.IsCheckPrescriptionFinger = false;
+                main.IsPrescriptionFile = false;
+            });
+            return main;
+        }
+
+        /// <summary>Types a product code on the sale screen and presses Enter.</summary>
+        private static void Add(frmMain main, string code)
+        {
+            Ui.Run(() =>
+            {
+                Reflect.Get<TextBox>(main, "PName").Text = code;
+                Reflect.Call(main, "PName_KeyPress", Reflect.Get<TextBox>(main, "PName"), new KeyPressEventArgs('\r'));
+            });
+        }
+
+        private static T C<T>(Form f, string name) => Reflect.Get<T>(f, name);
+        private static void Click(Form f, string button) => Reflect.Call(f, button + "_Click", null, EventArgs.Empty);
+
+        /// <summary>Fills what every section asks for (the twin boxes follow by themselves).</summary>
+        private static void Fill(frmSalesRegistration f, string idCard = "330702199203150021")
+        {
+            C<TextBox>(f, "UserName").Text = "赵敏";
+            C<NumericUpDown>(f, "Age").Value = 36;
+            C<TextBox>(f, "Phone").Text = "13957900003";
+            C<TextBox>(f, "Address").Text = "婺城区宾虹路20号";
+            C<TextBox>(f, "DiagnosisContent").Text = "上呼吸道感染";
+            C<TextBox>(f, "txtHospital").Text = "市人民医院";
+            C<TextBox>(f, "IDCard").Text = idCard;
+        }
+
+        private static void SetStatus(int id, int status) => T("Prescriptions").First(p => p.Value<int>("Id") == id)["Status"] = status;
+
+        [Fact]
+        public void OnePrescriptionFillsTheBasketAndTheSaleCarriesIt()
+        {
+            frmMain main = Open();
+            SetStatus(2, 1);
+            try
+            {
+                Ui.Run(() => Reflect.Call(main, "KeyboardFun", 117));
+                Assert.Equal(1, Reflect.Get<int>(main, "RID"));
+                Assert.Equal("陈明", Reflect.Get<TextBox>(main, "txtUserName").Text);
+                Ui.When<frmCash>(f => f.btnFinish_Click(null, null));
+                Ui.Run(() => Reflect.Call(main, "KeyboardFun", 119));
+                JToken bill = T("SaleBills").Last();
+                Assert.Equal(1, bill.Value<int>("RID"));
+                Assert.Equal(new[] { 201, 206 }, bill["Details"].Select(d => d.Value<int>("PID")).OrderBy(p => p));
+                Assert.Equal(2m, bill["Details"].First(d => d.Value<int>("PID") == 201).Value<decimal>("Quantity"));
+            }
+            finally { SetStatus(2, 8); Session.Close(); }
+        }
+
+        [Fact]
+        public void SeveralPrescriptionsOpenTheList()
+        {
+            frmMain main = Open();
+            Ui.When<frmPrescription>(f =>
+            {
+                DataGridView dgv = C<DataGridView>(f, "Dgv");
+                dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["UserName"].Value.ToString() == "周丽").Cells["UserName"];
+                Click(f, "btnSubmit");
+            });
+            Ui.Run(() => Reflect.Call(main, "KeyboardFun", 117));
+            Assert.Equal(2, Reflect.Get<int>(main, "RID"));
+            Assert.Equal("周丽", Reflect.Get<TextBox>(main, "txtUserName").Text);
+            Session.Close();
+        }
+
+        [Fact]
+        public void NoPrescriptionSaysSo()
+        {
+            frmMain main = Open();
+            SetStatus(1, 1);
+            SetStatus(2, 1);
+            try
+            {
+                Ui.Run(() => Reflect.Call(main, "KeyboardFun", 117));
+                Assert.Contains("未找到处方", Ui.Messages);
+                Assert.Equal(0, Reflect.Get<int>(main, "RID"));
+            }
+            finally { SetStatus(1, 8); SetStatus(2, 8); Session.Close(); }
+        }
+
+        [Fact]
+        public void CheckoutOfControlledGoodsSavesEveryRegistrationAndTheSaleCarriesTheIds()
+        {
+            frmMain main = Open(registerSale: true);
+            foreach (string code in new[] { "6920201", "6920202", "6920203", "6920205" }) Add(main, code);
+            bool[] shown = null;
+            Ui.When<frmSalesRegistration>(f =>
+            {
+                shown = new[] { "groupPrescription", "groupMorphine", "groupEpidemic", "groupShowRegister" }.Select(g => C<GroupBox>(f, g).Visible).ToArray();
+                Fill(f);
+                Click(f, "btnSubmit");
+            });
+            Ui.When<frmCash>(f => f.btnFinish_Click(null, null));
+            Ui.Run(() => Reflect.Call(main, "KeyboardFun", 119));
+
+            Assert.Equal(new[] { true, true, true, true }, shown);
+            JToken bill = T("SaleBills").Last();
+            JToken rx = T("Prescriptions").Last(), m = T("Morphines").Last(), s = T("SpecialSales").Last(), reg = T("PrescriptionChecks").Last();
+            Assert.Equal(new[] { rx["Id"], m["Id"], s["Id"], reg["Id"] }.Select(i => (int)i), new[] { "RID", "MID", "SID", "RegisterSaleId" }.Select(k => bill.Value<int>(k)));
+            Assert.Equal("市人民医院", rx.Value<string>("Hospital"));
+            Assert.Equal("330702199203150021", m.Value<string>("IDCard"));
+            Assert.Equal(0, m.Value<int>("IsNotCheckQuantity"));
+            Assert.Equal(203, s["Details"].Single().Value<int>("PID"));
+            Assert.Equal("上呼吸道感染", reg.Value<string>("DiagnosisContent"));
+            Session.Close();
+        }
+
+        [Fact]
+        public void AnalepticRegistrationRefusesAShortIdCard()
+        {
+            frmMain main = Open();
+            Add(main, "6920204");
+            int before = T("Morphines").Count;
+            bool prescriptionShown = true;
+            int afterShort = -1;
+            Ui.When<frmMorphine>(f =>
+            {
+                prescriptionShown = C<GroupBox>(f, "groupPrescription").Visible;
+                Fill(f, "33070219920315002");
+                Click(f, "btnSubmit");
+                afterShort = T("Morphines").Count;
+                C<TextBox>(f, "IDCard").Text = "33070219920315002X";
+                Click(f, "btnSubmit");
+            });
+            bool ok = Ui.Run(() => (bool)Reflect.Call(main, "PopMorphine", 1));
+
+            Assert.True(ok);
+            Assert.Equal(before, afterShort);
+            Assert.False(prescriptionShown);
+            Assert.Contains("请核对身份证信息！", Ui.Messages);
+            JToken m = T("Morphines").Last();
+            Assert.Equal(m.Value<int>("Id"), Reflect.Get<int>(main, "MID"));
+            Assert.Equal(1, m.Value<int>("IsNotCheckQuantity"));
+            Assert.Equal(204, m["Details"].Single().Value<int>("PID"));
+            Session.Close();
+        }
+
+        [Fact]
+        public void RegisteredSaleRefusesAMissingName()
+        {
+            frmMain main = Open();
+            Add(main, "6920205");
+            int before = T("PrescriptionChecks").Count;
+            Ui.When<frmRegisterSale>(f =>
+            {
+                Fill(f);
+                C<TextBox>(f, "UserName").Text = "";
+                Click(f, "btnSubmit");
+                f.Close();
+            });
+            bool ok = Ui.Run(() => (bool)Reflect.Call(main, "PopRegisterSale"));
+            Assert.False(ok);
+            Assert.Contains("姓名不能为空！", Ui.Messages);
+            Assert.Equal(before, T("PrescriptionChecks").Count);
+            Session.Close();
+        }
+
+        [Fact]
+        public void VisitorLookupFillsTheEpidemicRegistration()
+        {
+            frmMain main = Open();
+            Add(main, "6920203");
+            string county = T("SpecialSales").Last().Value<string>("County");
+            string[] got = null;
+            Ui.When<frmSpecialDrugCheck>(f =>
+            {
+                C<TextBox>(f, "txtserialNumber").Text = "JH20240601001";
+                Click(f, "btnSearchUserList");
+                got = new[] { C<TextBox>(f, "County").Text, C<TextBox>(f, "UserName").Text, C<TextBox>(f, "IDCard2").Text, C<ComboBox>(f, "HealthCode").Text,
+                    C<TextBox>(f, "Temperature").Text, C<ComboBox>(f, "IsCloseContact").Text, C<CheckBox>(f, "IsFL").Checked + "," + C<CheckBox>(f, "IsYHT").Checked };
+                Click(f, "btnSubmit");
+            });
+            bool ok = Ui.Run(() => (bool)Reflect.Call(main, "PopCheckSpecial"));
+
+            Assert.True(ok);
+            Assert.Equal(new[] { county, "吴芳", "330702199001012345", "黄", "37.8", "有", "True,False" }, got);
+            JToken s = T("SpecialSales").Last();
+            Assert.Equal(s.Value<int>("Id"), Reflect.Get<int>(main, "SID"));
+            Assert.Equal("JH20240601001", s.Value<string>("VisitorId"));
+            Session.Close();
+        }
+
+        [Fact]
+        public void PrescriptionAttachmentIsRequiredAndUploaded()
+        {
+            frmMain main = Open();
+            Add(main, "6920206");
+            string image = Path.Combine(Path.GetTempPath(), "rx_h7_" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(image, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+            Ui.Run(() => main.IsPrescriptionFile = true);
+            Ui.When<frmPrescriptionOnline>(f =>
+            {
+                Fill(f);
+                Click(f, "btnSubmit");
+                Ui.When<frmImportData>(d =>
+                {
+                    C<ListBox>(d, "lstFiles").Items.Add(image);
+                    Click(d, "btnUpload");
+                });
+                Click(f, "OK_Button");
+                Click(f, "btnSubmit");
+            });
+            bool ok = Ui.Run(() => (bool)Reflect.Call(main, "frmPrescriptionOnline"));
+            File.Delete(image);
+
+            Assert.True(ok);
+            Assert.Contains("处方附件不能为空！", Ui.Messages);
+            JToken rx = T("Prescriptions").Last();
+            Assert.Equal(rx.Value<int>("Id"), Reflect.Get<int>(main, "RID"));
+            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 }, Stub.Server.Files[rx.Value<string>("FileNames")]);
+            Session.Close();
+        }
+
+        [Fact]
+        public void PharmacistFingerprintMustMatch()
+        {
+            frmMain main = Open();
+            Add(main, "6920201");
+            string finger = Path.Combine(Path.GetTempPath(), "finger_h7_" + Guid.NewGuid().ToString("N") + ".txt");
+            Environment.SetEnvironmentVariable("FINGER_FILE", finger);
+            Func<int, string> template = id => T("UserFingers").First(u => u.Value<int>("UserId") == id).Value<string>("Finger");
+            int before = T("Prescriptions").Count;
+            string auditor = null;
+            int refused = -1;
+            Ui.Run(() => main.IsCheckPrescriptionFinger = true);
+            try
+            {
+                Ui.When<frmPrescriptionOnline>(f =>
+                {
+                    Fill(f);
+                    C<ComboBox>(f, "comAuditUser").Text = "李收银";
+                    // No finger, then the cashier's finger (not a pharmacist's): refused, nothing saved.
+                    foreach (string on in new[] { null, template(2) })
+                    {
+                        if (on != null) File.WriteAllText(finger, on + "\n");
+                        Ui.When<frmZZFingerSign>(s => { Click(s, "btnCheck"); s.Close(); });
+                        Click(f, "btnSubmit");
+                    }
+                    refused = T("Prescriptions").Count;
+                    // The pharmacist's finger.
+                    File.WriteAllText(finger, template(1) + "\n");
+                    Ui.When<frmZZFingerSign>(s => Click(s, "btnCheck"));
+                    Click(f, "btnSubmit");
+                    auditor = C<ComboBox>(f, "comAuditUser").Text;
+                });
+                Ui.Run(() => Reflect.Call(main, "frmPrescriptionOnline"));
+            }
+            finally { File.Delete(finger); Environment.SetEnvironmentVariable("FINGER_FILE", null); }
+
+            Assert.Equal(new[] { "未检测到指纹，请将手指放在指纹仪上。", "指纹不匹配，请审核药师本人验证。", "指纹验证成功。" }, Ui.Messages);
+            Assert.Equal(before, refused);
+            Assert.Equal("张药师", auditor);
+            Assert.Equal("张药师", T("Prescriptions").Last().Value<string>("AuditUser"));
+            Assert.Equal(T("Prescriptions").Last().Value<int>("Id"), Reflect.Get<int>(main, "RID"));
+            Session.Close();
+        }
+    }
+}
