@@ -177,7 +177,8 @@ namespace Tests
                 {
                     shownComputerId = Reflect.Get<TextBox>(f, "txtComputerId").Text;
                     f.txtRemark.Text = "新收银台";
-                    Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty);
+                    // Later, from the dialog's own loop: the harness closes the message box it shows.
+                    f.BeginInvoke(new Action(() => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty)));
                 });
                 Assert.Null(Session.OpenMain("wang", "222222"));
                 Assert.Equal(BzHardware.ComputerId, shownComputerId);
