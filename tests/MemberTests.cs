@@ -281,6 +281,7 @@ namespace Tests
         public void ScanPayRecordsTheSaleOnlyWhenPaid()
         {
             Ui.Reset();
+            AppDomain.CurrentDomain.FirstChanceException += (s, e) => { if (e.Exception is ObjectDisposedException) Console.WriteLine("FIRSTCHANCE " + e.Exception + "\n" + Environment.StackTrace); };
             frmMain main = Session.OpenMain();
             int bills = Stub.Server.Table("SaleBills").Count;
             const string paidCode = "134567890123456789";

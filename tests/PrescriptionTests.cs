@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using RetailSale;
@@ -41,7 +43,29 @@ namespace Tests
         }
 
         private static T C<T>(Form f, string name) => Reflect.Get<T>(f, name);
-        private static void Click(Form f, string button) => Reflect.Call(f, button + "_Click", null, EventArgs.Empty);
+        private static object Click(Form f, string button) => Reflect.Call(f, button + "_Click", null, EventArgs.Empty);
+
+        /// <summary>
+        /// Starts act on the UI thread without waiting for it and hands back the dialog of type T it
+        /// opens, left open: each step on the dialog then runs in a Ui.Run of its own, where the
+        /// harness closes the message boxes it shows. done ends when act returns.
+        /// </summary>
+        private static TForm Opened<TForm>(Func<object> act, out Task<object> done) where TForm : Form
+        {
+            TForm form = null;
+            Ui.When<TForm>(f => form = f);
+            Task<object> run = Task.Run(() => Ui.Run(act));
+            SpinWait.SpinUntil(() => form != null || run.IsCompleted, 10000);
+            done = run;
+            return form ?? throw new Exception(typeof(TForm).Name + " did not open", run.Exception);
+        }
+
+        /// <summary>What the act given to Opened answered, once it has returned.</summary>
+        private static object Done(Task<object> done)
+        {
+            if (!done.Wait(30000)) throw new TimeoutException("the dialog did not close");
+            return done.Result;
+        }
 
         /// <summary>Fills what every section asks for (the twin boxes follow by themselves).</summary>
         private static void Fill(frmSalesRegistration f, string idCard = "330702199203150021")
@@ -141,23 +165,14 @@ namespace Tests
             frmMain main = Open();
             Add(main, "6920204");
             int before = T("Morphines").Count;
-            bool prescriptionShown = true;
-            int afterShort = -1;
-            Ui.When<frmMorphine>(f =>
-            {
-                prescriptionShown = C<GroupBox>(f, "groupPrescription").Visible;
-                Fill(f, "33070219920315002");
-                Click(f, "btnSubmit");
-                afterShort = T("Morphines").Count;
-                C<TextBox>(f, "IDCard").Text = "33070219920315002X";
-                Click(f, "btnSubmit");
-            });
-            bool ok = Ui.Run(() => (bool)Reflect.Call(main, "PopMorphine", 1));
-
-            Assert.True(ok);
-            Assert.Equal(before, afterShort);
-            Assert.False(prescriptionShown);
+            frmMorphine f = Opened<frmMorphine>(() => Reflect.Call(main, "PopMorphine", 1), out Task<object> popped);
+            Assert.False(Ui.Run(() => C<GroupBox>(f, "groupPrescription").Visible));
+            Ui.Run(() => { Fill(f, "33070219920315002"); Click(f, "btnSubmit"); });
             Assert.Contains("请核对身份证信息！", Ui.Messages);
+            Assert.Equal(before, T("Morphines").Count);
+            Ui.Run(() => { C<TextBox>(f, "IDCard").Text = "33070219920315002X"; Click(f, "btnSubmit"); });
+
+            Assert.True((bool)Done(popped));
             JToken m = T("Morphines").Last();
             Assert.Equal(m.Value<int>("Id"), Reflect.Get<int>(main, "MID"));
             Assert.Equal(1, m.Value<int>("IsNotCheckQuantity"));
@@ -171,15 +186,11 @@ namespace Tests
             frmMain main = Open();
             Add(main, "6920205");
             int before = T("PrescriptionChecks").Count;
-            Ui.When<frmRegisterSale>(f =>
-            {
-                Fill(f);
-                C<TextBox>(f, "UserName").Text = "";
-                Click(f, "btnSubmit");
-                f.Close();
-            });
-            bool ok = Ui.Run(() => (bool)Reflect.Call(main, "PopRegisterSale"));
-            Assert.False(ok);
+            frmRegisterSale f = Opened<frmRegisterSale>(() => Reflect.Call(main, "PopRegisterSale"), out Task<object> popped);
+            Ui.Run(() => { Fill(f); C<TextBox>(f, "UserName").Text = ""; Click(f, "btnSubmit"); });
+            Ui.Run(() => f.Close());
+
+            Assert.False((bool)Done(popped));
             Assert.Contains("姓名不能为空！", Ui.Messages);
             Assert.Equal(before, T("PrescriptionChecks").Count);
             Session.Close();
@@ -215,29 +226,25 @@ namespace Tests
         {
             frmMain main = Open();
             Add(main, "6920206");
-            string image = Path.Combine(Path.GetTempPath(), "rx_h7_" + Guid.NewGuid().ToString("N") + ".png");
-            File.WriteAllBytes(image, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+            byte[] bytes = { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
+            string image = Path.Combine(Path.GetTempPath(), "rx_" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(image, bytes);
             Ui.Run(() => main.IsPrescriptionFile = true);
-            Ui.When<frmPrescriptionOnline>(f =>
+            frmPrescriptionOnline f = Opened<frmPrescriptionOnline>(() => Reflect.Call(main, "frmPrescriptionOnline"), out Task<object> popped);
+            Ui.Run(() => { Fill(f); Click(f, "btnSubmit"); });
+            Assert.Contains("处方附件不能为空！", Ui.Messages);
+            Ui.When<frmImportData>(d =>
             {
-                Fill(f);
-                Click(f, "btnSubmit");
-                Ui.When<frmImportData>(d =>
-                {
-                    C<ListBox>(d, "lstFiles").Items.Add(image);
-                    Click(d, "btnUpload");
-                });
-                Click(f, "OK_Button");
-                Click(f, "btnSubmit");
+                C<ListBox>(d, "lstFiles").Items.Add(image);
+                Click(d, "btnUpload");
             });
-            bool ok = Ui.Run(() => (bool)Reflect.Call(main, "frmPrescriptionOnline"));
+            Ui.Run(() => { Click(f, "OK_Button"); Click(f, "btnSubmit"); });
             File.Delete(image);
 
-            Assert.True(ok);
-            Assert.Contains("处方附件不能为空！", Ui.Messages);
+            Assert.True((bool)Done(popped));
             JToken rx = T("Prescriptions").Last();
             Assert.Equal(rx.Value<int>("Id"), Reflect.Get<int>(main, "RID"));
-            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 }, Stub.Server.Files[rx.Value<string>("FileNames")]);
+            Assert.Equal(bytes, Stub.Server.Files[rx.Value<string>("FileNames")]);
             Session.Close();
         }
 
@@ -246,40 +253,35 @@ namespace Tests
         {
             frmMain main = Open();
             Add(main, "6920201");
-            string finger = Path.Combine(Path.GetTempPath(), "finger_h7_" + Guid.NewGuid().ToString("N") + ".txt");
+            string finger = Path.Combine(Path.GetTempPath(), "finger_" + Guid.NewGuid().ToString("N") + ".txt");
             Environment.SetEnvironmentVariable("FINGER_FILE", finger);
             Func<int, string> template = id => T("UserFingers").First(u => u.Value<int>("UserId") == id).Value<string>("Finger");
             int before = T("Prescriptions").Count;
-            string auditor = null;
-            int refused = -1;
             Ui.Run(() => main.IsCheckPrescriptionFinger = true);
             try
             {
-                Ui.When<frmPrescriptionOnline>(f =>
+                frmPrescriptionOnline f = Opened<frmPrescriptionOnline>(() => Reflect.Call(main, "frmPrescriptionOnline"), out Task<object> popped);
+                Ui.Run(() => { Fill(f); C<ComboBox>(f, "comAuditUser").Text = "李收银"; });
+                // No finger on the reader, then the cashier's finger (not a pharmacist's): nothing is saved.
+                foreach (string on in new[] { null, template(2) })
                 {
-                    Fill(f);
-                    C<ComboBox>(f, "comAuditUser").Text = "李收银";
-                    // No finger, then the cashier's finger (not a pharmacist's): refused, nothing saved.
-                    foreach (string on in new[] { null, template(2) })
-                    {
-                        if (on != null) File.WriteAllText(finger, on + "\n");
-                        Ui.When<frmZZFingerSign>(s => { Click(s, "btnCheck"); s.Close(); });
-                        Click(f, "btnSubmit");
-                    }
-                    refused = T("Prescriptions").Count;
-                    // The pharmacist's finger.
-                    File.WriteAllText(finger, template(1) + "\n");
-                    Ui.When<frmZZFingerSign>(s => Click(s, "btnCheck"));
-                    Click(f, "btnSubmit");
-                    auditor = C<ComboBox>(f, "comAuditUser").Text;
-                });
-                Ui.Run(() => Reflect.Call(main, "frmPrescriptionOnline"));
+                    if (on != null) File.WriteAllText(finger, on + "\n");
+                    frmZZFingerSign sign = Opened<frmZZFingerSign>(() => Click(f, "btnSubmit"), out Task<object> submitted);
+                    Ui.Run(() => Click(sign, "btnCheck"));
+                    Ui.Run(() => sign.Close());
+                    Done(submitted);
+                }
+                Assert.Equal(before, T("Prescriptions").Count);
+                // The pharmacist's finger becomes the auditor.
+                File.WriteAllText(finger, template(1) + "\n");
+                Ui.When<frmZZFingerSign>(s => Click(s, "btnCheck"));
+                Ui.Run(() => Click(f, "btnSubmit"));
+                Done(popped);
+                Assert.Equal("张药师", Ui.Run(() => C<ComboBox>(f, "comAuditUser").Text));
             }
             finally { File.Delete(finger); Environment.SetEnvironmentVariable("FINGER_FILE", null); }
 
             Assert.Equal(new[] { "未检测到指纹，请将手指放在指纹仪上。", "指纹不匹配，请审核药师本人验证。", "指纹验证成功。" }, Ui.Messages);
-            Assert.Equal(before, refused);
-            Assert.Equal("张药师", auditor);
             Assert.Equal("张药师", T("Prescriptions").Last().Value<string>("AuditUser"));
             Assert.Equal(T("Prescriptions").Last().Value<int>("Id"), Reflect.Get<int>(main, "RID"));
             Session.Close();

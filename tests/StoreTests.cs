@@ -19,6 +19,12 @@ namespace Tests
     /// </summary>
     public class StoreTests
     {
+        /// <summary>The next modal T is handed to act from its own message loop, so act may open boxes.</summary>
+        private static void Later<T>(Action<T> act) where T : Form
+        {
+            Ui.When<T>(f => f.BeginInvoke(new Action(() => act(f))));
+        }
+
         private static DataTable Basket(frmMain main)
         {
             return Reflect.Get<DataTable>(main, "SaleBillDetail");
@@ -26,13 +32,13 @@ namespace Tests
 
         private static string Total(frmMain main)
         {
-            return Ui.Run(() => Reflect.Get<TextBox>(main, "txtTaxTotal").Text);
+            return Ui.Run(() => Reflect.Get<Label>(main, "txtTaxTotal").Text);
         }
 
         /// <summary>Types a code in the search box and presses Enter; in Chinese-medicine mode the list's first row is taken.</summary>
         private static void Type(frmMain main, string code)
         {
-            Ui.When<frmChineseMedicineList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
+            Later<frmChineseMedicineList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
             Ui.Run(() =>
             {
                 TextBox box = Reflect.Get<TextBox>(main, "PName");
@@ -59,7 +65,7 @@ namespace Tests
             JToken saved = Stub.Server.Table("TemporaryStorages").Last();
             Assert.Equal("黄芪", saved.Value<string>("KeyWord1"));
 
-            Ui.When<frmSaveSaleList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
+            Later<frmSaveSaleList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
             Ui.Run(() => Reflect.Call(main, "KeyboardFun", 35));
             Assert.Equal(new[] { "黄芪", "炙甘草" }, Basket(main).Rows.Cast<DataRow>().Select(r => r["PName"].ToString()));
             Assert.Equal(total, Total(main));
@@ -77,7 +83,7 @@ namespace Tests
             Ui.Run(() => Reflect.Call(main, "Insert", 0.08, 1, 0.0, 0));
             JToken bill = Stub.Server.Table("SaleBills").Last();
             string code = null, line = null;
-            Ui.When<frmSaleHistory>(f =>
+            Later<frmSaleHistory>(f =>
             {
                 code = Reflect.Get<DataGridView>(f, "DgvBill").Rows[0].Cells["BillCode"].Value.ToString();
                 line = Reflect.Get<DataGridView>(f, "DgvDetail").Rows[0].Cells["PName"].Value.ToString();
@@ -96,7 +102,7 @@ namespace Tests
             frmMain main = Session.OpenMain();
             Type(main, "ZY0302");
             var seen = new List<string>();
-            Ui.When<frmProductInfo>(f =>
+            Later<frmProductInfo>(f =>
             {
                 seen.Add(Reflect.Get<Label>(f, "lblPName").Text + "/" + Reflect.Get<DataGridView>(f, "DgvStock").Rows.Count);
                 f.Close();
@@ -106,7 +112,7 @@ namespace Tests
                 DataGridView dgv = Reflect.Get<DataGridView>(main, "Dgv");
                 Reflect.Call(main, "Dgv_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["PCode"].Index, 0));
             });
-            Ui.When<frmProductInfo>(f =>
+            Later<frmProductInfo>(f =>
             {
                 Reflect.Get<TextBox>(f, "txtSearch").Text = "ZY0301";
                 Reflect.Call(f, "btnSearch_Click", null, EventArgs.Empty);
@@ -175,7 +181,7 @@ namespace Tests
             {
                 Ui.Reset();
                 frmMain main = Session.OpenMain();
-                Ui.When<frmSystemConfig>(f =>
+                Later<frmSystemConfig>(f =>
                 {
                     Reflect.Get<CheckBox>(f, "chkIsOpenMoneyBox").Checked = true;
                     Reflect.Get<CheckBox>(f, "chkIsPrint").Checked = false;
@@ -202,29 +208,29 @@ namespace Tests
         {
             string file = Path.Combine(Application.StartupPath, "Config", "KeyboardConfig.json");
             string before = File.ReadAllText(file);
+            List<KeyboardConfig> old = BzModule.keyboardConfigs;
             try
             {
                 BzModule.keyboardConfigs = BzJson.ReadJarray(file).ToObject<List<KeyboardConfig>>();
                 Ui.Reset();
                 frmMain main = Session.OpenMain();
-                Ui.When<frmSystemConfig>(f => f.BeginInvoke(new Action(() =>
+                Later<frmSystemConfig>(f =>
                 {
                     Reflect.Call(f, "btnKeyboard_Click", null, EventArgs.Empty);
                     f.Close();
-                })));
-                Ui.When<frmKeyboardConfiguration>(k =>
+                });
+                Later<frmKeyboardConfiguration>(k =>
                 {
                     Reflect.Get<ComboBox>(k, "KeyboardConfig12").SelectedValue = (int)Keys.F1;
                     Reflect.Call(k, "btnSaveChange_Click", null, EventArgs.Empty);
                     k.Close();
                 });
                 Ui.Run(() => Reflect.Call(main, "LogoPictureBox_Click", null, EventArgs.Empty));
-                Ui.Pump(300);
                 Assert.Contains("保存成功", Ui.Messages);
                 Assert.Contains("\"KeyCode\":112", File.ReadAllText(file).Replace(" ", ""));
 
                 int opened = 0;
-                Ui.When<frmProductInfo>(f => { opened++; f.Close(); });
+                Later<frmProductInfo>(f => { opened++; f.Close(); });
                 Ui.Run(() => Reflect.Call(main, "frmMain_KeyDown", main, new KeyEventArgs(Keys.F4)));
                 Ui.Run(() => Reflect.Call(main, "frmMain_KeyDown", main, new KeyEventArgs(Keys.F1)));
                 Assert.Equal(1, opened);
@@ -235,7 +241,7 @@ namespace Tests
             {
                 Session.Close();
                 File.WriteAllText(file, before);
-                BzModule.keyboardConfigs = BzJson.ReadJarray(file).ToObject<List<KeyboardConfig>>();
+                BzModule.keyboardConfigs = old;
             }
         }
 
@@ -244,10 +250,11 @@ namespace Tests
         {
             string file = Path.Combine(Application.StartupPath, "Config", "KeyboardConfig.json");
             string before = File.ReadAllText(file);
-            BzModule.keyboardConfigs = BzJson.ReadJarray(file).ToObject<List<KeyboardConfig>>();
-            List<KeyboardConfig> keys = BzModule.keyboardConfigs;
+            List<KeyboardConfig> old = BzModule.keyboardConfigs;
+            List<KeyboardConfig> keys = BzJson.ReadJarray(file).ToObject<List<KeyboardConfig>>();
+            BzModule.keyboardConfigs = keys;
             Ui.Reset();
-            Ui.When<frmKeyboardConfiguration>(k =>
+            Later<frmKeyboardConfiguration>(k =>
             {
                 Reflect.Get<ComboBox>(k, "KeyboardConfig12").SelectedValue = (int)Keys.F2;
                 Reflect.Call(k, "btnSaveChange_Click", null, EventArgs.Empty);
@@ -257,6 +264,7 @@ namespace Tests
             Assert.Equal(new[] { "F2设置重复" }, Ui.Messages);
             Assert.Same(keys, BzModule.keyboardConfigs);
             Assert.Equal(before, File.ReadAllText(file));
+            BzModule.keyboardConfigs = old;
         }
     }
 }

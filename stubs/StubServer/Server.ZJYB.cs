@@ -303,7 +303,7 @@ namespace StubServer
             {
                 ["psn_no"] = p["psn_no"], ["psn_name"] = p["psn_name"], ["certno"] = p["certno"], ["insutype"] = p["insutype"], ["med_type"] = data["med_type"],
                 ["medfee_sumamt"] = Money(sum), ["fulamt_ownpay_amt"] = Money(own), ["overlmt_selfpay"] = Money(over), ["preselfpay_amt"] = Money(pre),
-                ["inscp_scp_amt"] = Money(inscp), ["act_pay_dedc"] = Money(0), ["hifp_pay"] = fund, ["pool_prop_selfpay"] = Money(inscp - fund),
+                ["inscp_scp_amt"] = Money(inscp), ["act_pay_dedc"] = Money(0), ["hifp_pay"] = fund, ["pool_prop_selfpay"] = rate,
                 ["cvlserv_pay"] = Money(0), ["hifes_pay"] = Money(0), ["hifmi_pay"] = Money(0), ["hifob_pay"] = Money(0), ["maf_pay"] = Money(0), ["oth_pay"] = Money(0),
                 ["fund_pay_sumamt"] = fund, ["psn_part_amt"] = Money(part), ["acct_pay"] = Money(acct), ["psn_cash_pay"] = Money(part - acct),
                 ["balc"] = Money(crt + cal - acct), ["acct_mulaid_pay"] = Money(0), ["medins_setl_id"] = r.Json["msgid"],

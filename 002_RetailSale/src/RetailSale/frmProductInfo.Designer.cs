@@ -71,9 +71,9 @@ namespace RetailSale
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(255, 8);
+            this.btnSearch.Location = new System.Drawing.Point(255, 6);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(75, 23);
+            this.btnSearch.Size = new System.Drawing.Size(75, 28);
             this.btnSearch.TabIndex = 1;
             this.btnSearch.Text = "查询";
             this.btnSearch.UseVisualStyleBackColor = true;
@@ -181,66 +181,66 @@ namespace RetailSale
             // 
             // lblPName
             // 
+            this.lblPName.AutoSize = true;
             this.lblPName.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblPName.Location = new System.Drawing.Point(80, 10);
             this.lblPName.Name = "lblPName";
-            this.lblPName.Size = new System.Drawing.Size(210, 14);
             // 
             // lblPCode
             // 
+            this.lblPCode.AutoSize = true;
             this.lblPCode.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblPCode.Location = new System.Drawing.Point(80, 35);
             this.lblPCode.Name = "lblPCode";
-            this.lblPCode.Size = new System.Drawing.Size(210, 14);
             // 
             // lblModel
             // 
+            this.lblModel.AutoSize = true;
             this.lblModel.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblModel.Location = new System.Drawing.Point(80, 60);
             this.lblModel.Name = "lblModel";
-            this.lblModel.Size = new System.Drawing.Size(210, 14);
             // 
             // lblFromPlace
             // 
+            this.lblFromPlace.AutoSize = true;
             this.lblFromPlace.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblFromPlace.Location = new System.Drawing.Point(80, 85);
             this.lblFromPlace.Name = "lblFromPlace";
-            this.lblFromPlace.Size = new System.Drawing.Size(210, 14);
             // 
             // lblUnit
             // 
+            this.lblUnit.AutoSize = true;
             this.lblUnit.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblUnit.Location = new System.Drawing.Point(80, 110);
             this.lblUnit.Name = "lblUnit";
-            this.lblUnit.Size = new System.Drawing.Size(210, 14);
             // 
             // lblSalePrice
             // 
+            this.lblSalePrice.AutoSize = true;
             this.lblSalePrice.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblSalePrice.Location = new System.Drawing.Point(370, 10);
             this.lblSalePrice.Name = "lblSalePrice";
-            this.lblSalePrice.Size = new System.Drawing.Size(90, 14);
             // 
             // lblVIPPrice
             // 
+            this.lblVIPPrice.AutoSize = true;
             this.lblVIPPrice.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblVIPPrice.Location = new System.Drawing.Point(370, 35);
             this.lblVIPPrice.Name = "lblVIPPrice";
-            this.lblVIPPrice.Size = new System.Drawing.Size(90, 14);
             // 
             // lblCostPrice
             // 
+            this.lblCostPrice.AutoSize = true;
             this.lblCostPrice.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblCostPrice.Location = new System.Drawing.Point(370, 60);
             this.lblCostPrice.Name = "lblCostPrice";
-            this.lblCostPrice.Size = new System.Drawing.Size(90, 14);
             // 
             // lblInvQuantity
             // 
+            this.lblInvQuantity.AutoSize = true;
             this.lblInvQuantity.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold);
             this.lblInvQuantity.Location = new System.Drawing.Point(370, 85);
             this.lblInvQuantity.Name = "lblInvQuantity";
-            this.lblInvQuantity.Size = new System.Drawing.Size(90, 14);
             // 
             // DgvStock
             // 

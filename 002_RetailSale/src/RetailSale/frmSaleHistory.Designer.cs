@@ -91,9 +91,9 @@ namespace RetailSale
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(545, 8);
+            this.btnSearch.Location = new System.Drawing.Point(545, 6);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(75, 23);
+            this.btnSearch.Size = new System.Drawing.Size(75, 28);
             this.btnSearch.TabIndex = 3;
             this.btnSearch.Text = "查询";
             this.btnSearch.UseVisualStyleBackColor = true;

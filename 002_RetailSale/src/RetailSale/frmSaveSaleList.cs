@@ -45,9 +45,9 @@ namespace RetailSale
             Dgv.RowsDefaultCellStyle.SelectionForeColor = Color.White;
             Dgv.DataSource = dt;
             Dgv.Columns.Add(BzDgv.NewTextColumn("单号", "Id", 60));
-            Dgv.Columns.Add(BzDgv.NewTextColumn("商品1", "KeyWord1", 130));
-            Dgv.Columns.Add(BzDgv.NewTextColumn("商品2", "KeyWord2", 130));
-            Dgv.Columns.Add(BzDgv.NewTextColumn("商品3", "KeyWord3", 130));
+            Dgv.Columns.Add(BzDgv.NewTextColumn("商品1", "KeyWord1", 120));
+            Dgv.Columns.Add(BzDgv.NewTextColumn("商品2", "KeyWord2", 120));
+            Dgv.Columns.Add(BzDgv.NewTextColumn("商品3", "KeyWord3", 120));
             Dgv.Columns.Add(BzDgv.NewTextColumn("品种数", "LineCount", 60));
             Dgv.Columns.Add(BzDgv.NewTextColumn("金额", "TaxTotal", 70, true, "0.00"));
             Dgv.Columns.Add(BzDgv.NewTextColumn("收银员", "UserName", 70));

@@ -329,9 +329,9 @@ namespace RetailSale
             // 
             // btnKeyboard
             // 
-            this.btnKeyboard.Location = new System.Drawing.Point(12, 282);
+            this.btnKeyboard.Location = new System.Drawing.Point(12, 280);
             this.btnKeyboard.Name = "btnKeyboard";
-            this.btnKeyboard.Size = new System.Drawing.Size(100, 25);
+            this.btnKeyboard.Size = new System.Drawing.Size(100, 28);
             this.btnKeyboard.TabIndex = 19;
             this.btnKeyboard.Text = "快捷键配置";
             this.btnKeyboard.UseVisualStyleBackColor = true;
@@ -339,9 +339,9 @@ namespace RetailSale
             // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(528, 282);
+            this.btnSave.Location = new System.Drawing.Point(528, 280);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(75, 25);
+            this.btnSave.Size = new System.Drawing.Size(75, 28);
             this.btnSave.TabIndex = 20;
             this.btnSave.Text = "保存";
             this.btnSave.UseVisualStyleBackColor = true;
@@ -349,9 +349,9 @@ namespace RetailSale
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(609, 282);
+            this.btnCancel.Location = new System.Drawing.Point(609, 280);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(75, 25);
+            this.btnCancel.Size = new System.Drawing.Size(75, 28);
             this.btnCancel.TabIndex = 21;
             this.btnCancel.Text = "取消";
             this.btnCancel.UseVisualStyleBackColor = true;

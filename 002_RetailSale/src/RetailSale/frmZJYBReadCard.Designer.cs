@@ -30,10 +30,9 @@ namespace RetailSale
             // 
             // btnSubmit
             // 
-            this.btnSubmit.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnSubmit.Location = new System.Drawing.Point(206, 88);
+            this.btnSubmit.Location = new System.Drawing.Point(186, 88);
             this.btnSubmit.Name = "btnSubmit";
-            this.btnSubmit.Size = new System.Drawing.Size(75, 27);
+            this.btnSubmit.Size = new System.Drawing.Size(85, 25);
             this.btnSubmit.TabIndex = 1;
             this.btnSubmit.Text = "确定";
             this.btnSubmit.UseVisualStyleBackColor = true;
@@ -41,10 +40,9 @@ namespace RetailSale
             // 
             // btnCancel
             // 
-            this.btnCancel.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnCancel.Location = new System.Drawing.Point(287, 88);
+            this.btnCancel.Location = new System.Drawing.Point(277, 88);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(75, 27);
+            this.btnCancel.Size = new System.Drawing.Size(85, 25);
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "取消";
             this.btnCancel.UseVisualStyleBackColor = true;
