@@ -92,13 +92,18 @@ namespace Tests
             try
             {
                 BzAjax.ApiUrl = "http://127.0.0.1:1";
+                frmInstallConfig dialog = null;
                 Ui.When<frmInstallConfig>(f =>
                 {
+                    dialog = f;
                     f.txtApiUrl.Text = Stub.Server.Url;
                     f.txtLoginStoreId.Value = 2;
                     Reflect.Call(f, "btnSave_Click", null, EventArgs.Empty);
                 });
                 Ui.Run(() => Reflect.Call(login, "LogoPictureBox_DoubleClick", null, EventArgs.Empty));
+                // The login leaves its dialogs to the finalizer, which under Mono may fail when the
+                // test run ends; dispose it here.
+                Ui.Run(() => dialog.Dispose());
                 JObject saved = JObject.Parse(File.ReadAllText(AddressFile));
                 Assert.Equal(Stub.Server.Url, (string)saved["ApiUrl"]);
                 Assert.Equal(2, (int)saved["LoginStoreId"]);
@@ -173,14 +178,17 @@ namespace Tests
             try
             {
                 string shownComputerId = null;
+                frmLoginApplication dialog = null;
                 Ui.When<frmLoginApplication>(f =>
                 {
+                    dialog = f;
                     shownComputerId = Reflect.Get<TextBox>(f, "txtComputerId").Text;
                     f.txtRemark.Text = "新收银台";
                     // Later, from the dialog's own loop: the harness closes the message box it shows.
                     f.BeginInvoke(new Action(() => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty)));
                 });
                 Assert.Null(Session.OpenMain("wang", "222222"));
+                Ui.Run(() => dialog.Dispose());
                 Assert.Equal(BzHardware.ComputerId, shownComputerId);
                 Assert.Equal(new[] { "申请已提交,请等待平台审核后重新登录" }, Ui.Messages);
                 JToken application = Stub.Server.Table("ComputerApplications").Last();

@@ -2852,7 +2852,8 @@ namespace RetailSale
             comSalesId.DataSource = dt;
             comSalesId.ValueMember = "Id";
             comSalesId.DisplayMember = "AdminName";
-            comSalesId.SelectedValue = BzModule.user.UserId;
+            // Id is an Int64 column (JSON numbers); under Mono an Int32 value matches no item.
+            comSalesId.SelectedValue = (long)BzModule.user.UserId;
         }
 
         /// <summary>
