@@ -22,7 +22,6 @@ namespace Tests
         private static readonly string VoucherFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ecvoucher-h9.json");
         private const string ZhangSan = "330100199001011234", LiSi = "330100198505051226";
         private readonly string savedConfig;
-        private readonly YBConfig yb;
         private frmMain main;
 
         public InsuranceTests()
@@ -36,16 +35,18 @@ namespace Tests
             // The device stand-ins read the card and the voucher from these files, when present.
             Environment.SetEnvironmentVariable("CARD_READER_FILE", CardFile);
             Environment.SetEnvironmentVariable("NATION_EC_FILE", VoucherFile);
-            yb = new YBConfig();
+            // ZJYBAPI reads its address once: YBConfig points it at the stub server for the rest of the run.
+            using (new YBConfig()) { }
             main = Session.OpenMain();
         }
 
         public void Dispose()
         {
             Session.Close();
-            yb.Dispose();
             File.Delete(CardFile);
             File.Delete(VoucherFile);
+            Environment.SetEnvironmentVariable("CARD_READER_FILE", null);
+            Environment.SetEnvironmentVariable("NATION_EC_FILE", null);
             if (savedConfig != null) File.WriteAllText(ConfigFile, savedConfig);
             else File.Delete(ConfigFile);
             Ui.Reset();

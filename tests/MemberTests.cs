@@ -22,7 +22,8 @@ namespace Tests
         private static void Scan(frmMain main, string code)
         {
             Reflect.Get<TextBox>(main, "PName").Text = code;
-            Reflect.Call(main, "PName_KeyPress", main, new KeyPressEventArgs('\r'));
+            try { typeof(frmMain).GetMethod("PName_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { main, new KeyPressEventArgs('\r') }); }
+            catch (System.Reflection.TargetInvocationException ex) { Console.WriteLine("DEBUGH6 " + ex.InnerException); throw; }
         }
 
         private static DataTable Basket(frmMain main)

@@ -14,6 +14,9 @@ namespace Tests.Support
         /// <summary>Points the version check at the stub server (the shipped file names port 5080).</summary>
         public static void WriteUpgradeConfig(string appCode = "001")
         {
+            // The store a former test may have switched to is put back too.
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Config", "Address.json"),
+                "{\"ApiUrl\": \"" + Stub.Server.Url + "\", \"LoginStoreId\": 1}");
             File.WriteAllText(Path.Combine(Application.StartupPath, "UpgradeConfig.xml"),
                 "<root><AppCode>" + appCode + "</AppCode><UpgradeUrl>" + Stub.Server.Url + "/Manage/AppVersion/CheckVersion</UpgradeUrl></root>");
         }

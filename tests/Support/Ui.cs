@@ -30,6 +30,10 @@ namespace Tests.Support
             Action watch = null;
             Thread thread = new Thread(() =>
             {
+                // An exception a form's event throws on this thread is written out; left to
+                // WinForms it would end this thread's message loop, and every later test with it.
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => Console.WriteLine("UI thread: " + e.Exception);
                 made = new Form { ShowInTaskbar = false };
                 IntPtr handle = made.Handle;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };

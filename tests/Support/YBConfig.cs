@@ -9,24 +9,16 @@ namespace Tests.Support
     /// <summary>
     /// Points Config/YBConfig.json under Application.StartupPath, where the tray program and
     /// ZJYBAPI read their addresses, at this run's stub server (StoreKey 1) until disposed, then
-    /// puts back what was there. Under `dotnet test` StartupPath is the SDK's test host folder,
-    /// shared by every run on the machine, so a lock file in the temp folder makes runs take turns.
+    /// puts back what was there.
     /// </summary>
     public sealed class YBConfig : IDisposable
     {
         private readonly string file = Path.Combine(Application.StartupPath, "Config", "YBConfig.json");
-        private readonly FileStream gate;
         private readonly string before;
 
         public YBConfig()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            gate = new FileStream(Path.Combine(Path.GetTempPath(), "YBConfig.json.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-            for (int i = 0; ; i++)
-            {
-                try { gate.Lock(0, 1); break; }
-                catch (IOException) when (i < 600) { Thread.Sleep(100); }
-            }
             before = File.Exists(file) ? File.ReadAllText(file) : null;
             File.WriteAllText(file, new JObject
             {
@@ -43,8 +35,6 @@ namespace Tests.Support
         {
             if (before == null) File.Delete(file);
             else File.WriteAllText(file, before);
-            gate.Unlock(0, 1);
-            gate.Dispose();
         }
     }
 }

@@ -31,21 +31,20 @@ namespace RetailSale
                 IsNeedCheck = true;
                 Text = "改价权限验证";
                 panelZK.Visible = false;
+                Height -= panelZK.Height;
+                txtLoginName.Select();
             }
             else
             {
                 lblPName.Text = string.IsNullOrEmpty(PName) ? "整单折扣" : "商品【" + PName + "】折扣";
                 JObject back = BzAjax.Post("/Retail/SystemConfig/GetUserConfig", BzJObject.AddJProperty(new JObject(), "Id", 0));
                 IsNeedCheck = back.Value<int>("IsRebate") == 0;
+                txtZK.Select();
             }
             panelCheck.Visible = IsNeedCheck;
-            if (IsChangePrice)
+            if (!IsNeedCheck)
             {
-                txtLoginName.Select();
-            }
-            else
-            {
-                txtZK.Select();
+                Height -= panelCheck.Height;
             }
         }
 
