@@ -201,7 +201,7 @@ namespace Tests
                 Field<TextBox>("txtDise_name").Text = "原发性高血压";
             });
             string spool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "spool", "report_default.txt");
-            long printed = File.Exists(spool) ? new FileInfo(spool).Length : 0;
+            int printed = File.Exists(spool) ? File.ReadAllText(spool).Length : 0;
             JObject shown = Checkout();
 
             // 12.00 (class A) + 30.00 (class B, 10% self-pay): 39.00 in scope, 80% of it from the fund.
@@ -220,7 +220,7 @@ namespace Tests
             Assert.Equal(stock400 - 1, Stock(400));
             Assert.Equal(stock401 - 1, Stock(401));
             Assert.Equal(account - acct, Person(ZhangSan).Value<decimal>("crtYearBalc") + Person(ZhangSan).Value<decimal>("calYearBalc"));
-            string slip = File.ReadAllText(spool).Substring((int)printed);
+            string slip = File.ReadAllText(spool).Substring(printed);
             Assert.Contains("医保结算单", slip);
             Assert.Contains("\"psn_name\": \"张三\"", slip);
             Assert.Contains("\"fund_pay_sumamt\": 31.2,", slip);

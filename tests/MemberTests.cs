@@ -22,8 +22,7 @@ namespace Tests
         private static void Scan(frmMain main, string code)
         {
             Reflect.Get<TextBox>(main, "PName").Text = code;
-            try { typeof(frmMain).GetMethod("PName_KeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { main, new KeyPressEventArgs('\r') }); }
-            catch (System.Reflection.TargetInvocationException ex) { Console.WriteLine("DEBUGH6 " + ex.InnerException); throw; }
+            Reflect.Call(main, "PName_KeyPress", main, new KeyPressEventArgs('\r'));
         }
 
         private static DataTable Basket(frmMain main)
@@ -282,7 +281,6 @@ namespace Tests
         public void ScanPayRecordsTheSaleOnlyWhenPaid()
         {
             Ui.Reset();
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => { if (e.Exception is ObjectDisposedException) Console.WriteLine("FIRSTCHANCE " + e.Exception + "\n" + Environment.StackTrace); };
             frmMain main = Session.OpenMain();
             int bills = Stub.Server.Table("SaleBills").Count;
             const string paidCode = "134567890123456789";
