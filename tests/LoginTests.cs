@@ -87,15 +87,18 @@ namespace Tests
         {
             Ui.Reset();
             Session.Close();
-            string shipped = File.ReadAllText(AddressFile);
             frmLogin login = Session.ShowLogin();
             try
             {
+                // A server address that answers nothing, as the program would have read it at start.
+                File.WriteAllText(AddressFile, "{\"ApiUrl\":\"http://127.0.0.1:1\",\"LoginStoreId\":1}");
                 BzAjax.ApiUrl = "http://127.0.0.1:1";
                 frmInstallConfig dialog = null;
+                string shown = null;
                 Ui.When<frmInstallConfig>(f =>
                 {
                     dialog = f;
+                    shown = f.txtApiUrl.Text;
                     f.txtApiUrl.Text = Stub.Server.Url;
                     f.txtLoginStoreId.Value = 2;
                     Reflect.Call(f, "btnSave_Click", null, EventArgs.Empty);
@@ -104,6 +107,7 @@ namespace Tests
                 // The login leaves its dialogs to the finalizer, which under Mono may fail when the
                 // test run ends; dispose it here.
                 Ui.Run(() => dialog.Dispose());
+                Assert.Equal("http://127.0.0.1:1", shown);
                 JObject saved = JObject.Parse(File.ReadAllText(AddressFile));
                 Assert.Equal(Stub.Server.Url, (string)saved["ApiUrl"]);
                 Assert.Equal(2, (int)saved["LoginStoreId"]);
@@ -119,7 +123,6 @@ namespace Tests
             }
             finally
             {
-                File.WriteAllText(AddressFile, shipped);
                 BzAjax.ApiUrl = Stub.Server.Url;
             }
             Session.Close();
@@ -173,36 +176,38 @@ namespace Tests
         public void UnapprovedComputerAppliesAndLogsInOnceApproved()
         {
             Ui.Reset();
-            string shipped = File.ReadAllText(AddressFile);
+            Session.Close();
+            frmLogin login = Session.ShowLogin();
+            // wang's store checks the machine; the next ShowLogin puts the shipped store back.
             File.WriteAllText(AddressFile, "{\"ApiUrl\":\"" + Stub.Server.Url + "\",\"LoginStoreId\":2}");
-            try
+            string shownComputerId = null;
+            frmLoginApplication dialog = null;
+            Ui.When<frmLoginApplication>(f =>
             {
-                string shownComputerId = null;
-                frmLoginApplication dialog = null;
-                Ui.When<frmLoginApplication>(f =>
-                {
-                    dialog = f;
-                    shownComputerId = Reflect.Get<TextBox>(f, "txtComputerId").Text;
-                    f.txtRemark.Text = "新收银台";
-                    // Later, from the dialog's own loop: the harness closes the message box it shows.
-                    f.BeginInvoke(new Action(() => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty)));
-                });
-                Assert.Null(Session.OpenMain("wang", "222222"));
-                Ui.Run(() => dialog.Dispose());
-                Assert.Equal(BzHardware.ComputerId, shownComputerId);
-                Assert.Equal(new[] { "申请已提交,请等待平台审核后重新登录" }, Ui.Messages);
-                JToken application = Stub.Server.Table("ComputerApplications").Last();
-                Assert.Equal(BzHardware.ComputerId, (string)application["ComputerId"]);
-                Assert.Equal("新收银台", (string)application["Remark"]);
+                dialog = f;
+                shownComputerId = Reflect.Get<TextBox>(f, "txtComputerId").Text;
+                f.txtRemark.Text = "新收银台";
+                // Later, from the dialog's own loop: the harness closes the message box it shows.
+                f.BeginInvoke(new Action(() => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty)));
+            });
+            Ui.Run(() =>
+            {
+                login.LoginID.Text = "wang";
+                login.Psw.Text = "222222";
+                login.Login();
+                dialog.Dispose();
+            });
+            Assert.Null(BzModule.FMX);
+            Assert.Equal(BzHardware.ComputerId, shownComputerId);
+            Assert.Equal(new[] { "申请已提交,请等待平台审核后重新登录" }, Ui.Messages);
+            JToken application = Stub.Server.Table("ComputerApplications").Last();
+            Assert.Equal(BzHardware.ComputerId, (string)application["ComputerId"]);
+            Assert.Equal("新收银台", (string)application["Remark"]);
 
-                Stub.Server.ApproveComputer(BzHardware.ComputerId);
-                Assert.NotNull(Session.OpenMain("wang", "222222"));
-                Assert.Equal("新华路药店", BzModule.user.StoreName);
-            }
-            finally
-            {
-                File.WriteAllText(AddressFile, shipped);
-            }
+            Stub.Server.ApproveComputer(BzHardware.ComputerId);
+            Ui.Run(() => login.Login());
+            Assert.NotNull(BzModule.FMX);
+            Assert.Equal("新华路药店", BzModule.user.StoreName);
             Session.Close();
         }
     }
