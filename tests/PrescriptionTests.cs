@@ -105,13 +105,16 @@ namespace Tests
         public void SeveralPrescriptionsOpenTheList()
         {
             frmMain main = Open();
+            bool listed = false;
             Ui.When<frmPrescription>(f =>
             {
+                listed = true;
                 DataGridView dgv = C<DataGridView>(f, "Dgv");
                 dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["UserName"].Value.ToString() == "周丽").Cells["UserName"];
                 Click(f, "btnSubmit");
             });
             Ui.Run(() => Reflect.Call(main, "KeyboardFun", 117));
+            Assert.True(listed);
             Assert.Equal(2, Reflect.Get<int>(main, "RID"));
             Assert.Equal("周丽", Reflect.Get<TextBox>(main, "txtUserName").Text);
             Session.Close();
@@ -277,7 +280,7 @@ namespace Tests
                 Ui.When<frmZZFingerSign>(s => Click(s, "btnCheck"));
                 Ui.Run(() => Click(f, "btnSubmit"));
                 Done(popped);
-                Assert.Equal("张药师", Ui.Run(() => C<ComboBox>(f, "comAuditUser").Text));
+                Assert.Equal("张药师/张药师", Ui.Run(() => C<ComboBox>(f, "comAuditUser").Text + "/" + C<ComboBox>(f, "comAuditUser2").Text));
             }
             finally { File.Delete(finger); Environment.SetEnvironmentVariable("FINGER_FILE", null); }
 

@@ -15,15 +15,13 @@ namespace StubServer
         void RegisterPrescription()
         {
             // The store's prescriptions whose Status is in the request's Status list (all when
-            // empty), newest first. Status 8 waits to be sold; once a stored sale carries its id
-            // (RID) it takes status 1, like a prescription saved at checkout.
+            // empty), newest first. Status 8: waiting to be sold at the till.
             Route("/Retail/Prescription/GetList", r =>
             {
                 JArray status = r.Json["Status"] as JArray ?? new JArray();
                 JArray rows = new JArray();
                 foreach (JObject p in Table("Prescriptions").Where(p => p.Value<int>("StoreId") == r.Session.Value<int>("StoreId")).Reverse())
                 {
-                    if (p.Value<int>("Status") == 8 && Table("SaleBills").Any(b => b.Value<int?>("RID") == p.Value<int>("Id"))) p["Status"] = 1;
                     if (status.Count > 0 && !status.Any(s => s.Value<int>() == p.Value<int>("Status"))) continue;
                     JObject row = (JObject)p.DeepClone();
                     row.Remove("Details");

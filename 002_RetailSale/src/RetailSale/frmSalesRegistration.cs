@@ -340,10 +340,11 @@ namespace RetailSale
                         {
                             // The pharmacist who passed the fingerprint check becomes the auditor
                             // in both audit lists, and those lists are locked so the audit name
-                            // cannot be changed afterwards.
-                            this.comAuditUser.SelectedValue = frmZZFingerSign.UserId;
+                            // cannot be changed afterwards. The lists' Id column is Int64 (read from
+                            // JSON), so the id is given as a long to match.
+                            this.comAuditUser.SelectedValue = (long)frmZZFingerSign.UserId;
                             this.comAuditUser.Enabled = false;
-                            this.comAuditUser2.SelectedValue = frmZZFingerSign.UserId;
+                            this.comAuditUser2.SelectedValue = (long)frmZZFingerSign.UserId;
                             this.comAuditUser2.Enabled = false;
                             BzMsg.ShowMsg("指纹验证成功。");
                         }

@@ -27,7 +27,7 @@ namespace RetailSale
             this.lblTip.Name = "lblTip";
             this.lblTip.Size = new System.Drawing.Size(336, 60);
             this.lblTip.TabIndex = 2;
-            this.lblTip.Text = "请审核药师将手指放在指纹仪上，然后按【验证】";
+            this.lblTip.Text = "请审核药师将手指放在指纹仪上";
             this.lblTip.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // btnCheck
