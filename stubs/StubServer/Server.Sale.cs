@@ -186,6 +186,9 @@ namespace StubServer
                 ["AuditStatus"] = 1, ["CreateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), ["Details"] = details
             };
             bills.Add(bill);
+            // A fetched prescription (Status 8, waiting at the till) that the sale carries is sold.
+            JToken rx = Table("Prescriptions").FirstOrDefault(p => p.Value<int>("Id") == bill.Value<int>("RID") && p.Value<int>("Status") == 8);
+            if (rx != null) rx["Status"] = 9;
             return new JObject { ["FID"] = id, ["AuditStatus"] = 1, ["Message"] = "" };
         }
 
