@@ -60,10 +60,14 @@ namespace Tests
             Type(main, "ZY0302");
             Type(main, "ZY0303");
             string total = Total(main);
+            string spool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "spool", "report_default.txt");
+            int printed = File.Exists(spool) ? File.ReadAllText(spool).Length : 0;
             Ui.Run(() => Reflect.Call(main, "KeyboardFun", 36));
             Assert.Equal(0, Basket(main).Rows.Count);
             JToken saved = Stub.Server.Table("TemporaryStorages").Last();
             Assert.Equal("黄芪", saved.Value<string>("KeyWord1"));
+            // The save slip (template 16) carries the number the sale is stored under.
+            Assert.Contains("\"SaveId\": " + saved["Id"], File.ReadAllText(spool).Substring(printed));
 
             Later<frmSaveSaleList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
             Ui.Run(() => Reflect.Call(main, "KeyboardFun", 35));

@@ -1071,7 +1071,7 @@ namespace RetailSale
             string KeyWord2 = dt.Rows.Count > 1 ? dt.Rows[1]["PName"].ToString() : "";
             string KeyWord3 = dt.Rows.Count > 2 ? dt.Rows[2]["PName"].ToString() : "";
 
-            BzAjax.Post<int>("/Retail/TemporaryStorage/Insert", BzJObject.AddJProperty(
+            int SaveId = BzAjax.Post<int>("/Retail/TemporaryStorage/Insert", BzJObject.AddJProperty(
                 BzJObject.AddJProperty(
                     BzJObject.AddJProperty(
                         BzJObject.AddJProperty(
@@ -1083,6 +1083,10 @@ namespace RetailSale
                     "KeyWord2", KeyWord2),
                 "KeyWord3", KeyWord3),
                 "Contents", JArray.FromObject(dt)));
+            if (PrintStatus.Text == "开")
+            {
+                PrintSave(SaveId);
+            }
 
             InitForm();
         }
