@@ -37,7 +37,7 @@ namespace StubServer
                 JArray rows = new JArray();
                 foreach (JToken d in p["Details"])
                 {
-                    JToken product = Table("Products").FirstOrDefault(x => x.Value<int>("Id") == d.Value<int>("PID"));
+                    JToken product = Product(d.Value<int>("PID"));
                     if (product == null) return Fail("处方商品不存在: " + d["PID"]);
                     rows.Add(new JObject
                     {

@@ -95,7 +95,7 @@ namespace StubServer
             });
             Route("/Retail/PrintData/GetRetailSaleBill", r =>
             {
-                JObject bill = (JObject)Table("SaleBills").FirstOrDefault(b => b.Value<int>("Id") == r.Json.Value<int>("Id"));
+                JObject bill = SaleBill(r.Json.Value<int>("Id"));
                 return bill == null ? Fail("单据不存在") : Ok(ReceiptData(bill));
             });
         }
@@ -205,12 +205,11 @@ namespace StubServer
         {
             JToken store = Table("Stores").FirstOrDefault(s => s.Value<int>("Id") == bill.Value<int>("StoreId"));
             JToken info = Table("StoreReceiptInfo").FirstOrDefault(s => s.Value<int>("StoreId") == bill.Value<int>("StoreId"));
-            JToken user = Table("Users").FirstOrDefault(u => u.Value<int>("Id") == bill.Value<int>("UserId"));
             JObject master = new JObject
             {
                 ["FID"] = bill["Id"], ["FormNumber"] = bill["BillCode"], ["StoreName"] = store?.Value<string>("StoreName") ?? "",
                 ["Address"] = info?.Value<string>("Address") ?? "", ["Telephone"] = info?.Value<string>("Telephone") ?? "",
-                ["UserName"] = user?.Value<string>("AdminName") ?? "", ["CreateTime"] = bill["CreateTime"], ["TaxSum"] = bill["TaxTotal"],
+                ["UserName"] = UserName(bill.Value<int>("UserId")), ["CreateTime"] = bill["CreateTime"], ["TaxSum"] = bill["TaxTotal"],
                 ["TaxPaidSum"] = bill["TaxPaidSum"], ["Discount"] = bill["Discount"], ["PayType"] = bill["PayType"]
             };
             JArray detail = new JArray(bill["Details"].Select(d => new JObject
