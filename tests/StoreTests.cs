@@ -74,6 +74,13 @@ namespace Tests
             Assert.Equal(new[] { "黄芪", "炙甘草" }, Basket(main).Rows.Cast<DataRow>().Select(r => r["PName"].ToString()));
             Assert.Equal(total, Total(main));
             Assert.DoesNotContain(Stub.Server.Table("TemporaryStorages"), s => s.Value<int>("Id") == saved.Value<int>("Id"));
+            // The basket taken back has a current row: → changes the last one's quantity.
+            Ui.Run(() =>
+            {
+                Reflect.Get<TextBox>(main, "PName").Text = "3";
+                Reflect.Call(main, "KeyboardFun", 39);
+            });
+            Assert.Equal(3m, Basket(main).Rows[1]["Quantity"]);
             Assert.Empty(Ui.Messages);
             Session.Close();
         }

@@ -1054,6 +1054,7 @@ namespace RetailSale
                 }
                 Dgv.Refresh();
                 SetTotal();
+                Dgv.CurrentCell = Dgv.Rows[(Dgv.Rows.Count) - 1].Cells["PName"];
             }
         }
         //保存销售
