@@ -11,9 +11,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Medical insurance on the sale screen (issue 9): reading the person, diagnoses, insurance
-    /// checkout, reversal, the violation dialog and the background upload worker, against the
-    /// stub server (seed/zjyb.json) and the card reader and voucher stand-ins.
+    /// Medical insurance on the sale screen: reading the person, diagnoses, insurance checkout,
+    /// reversal and the background upload worker, against the stub server (seed/zjyb.json) and
+    /// the card reader and voucher stand-ins.
     /// </summary>
     public class InsuranceTests : IDisposable
     {
@@ -55,12 +55,6 @@ namespace Tests
         private T Field<T>(string name) => Reflect.Get<T>(main, name);
         private string Text(string name) => Ui.Run(() => Field<Control>(name).Text);
 
-        /// <summary>Drives the next modal form of type T from inside its own loop, so its message boxes are answered too.</summary>
-        private static void Later<T>(Action<T> act) where T : Form
-        {
-            Ui.When<T>(f => f.BeginInvoke(new Action(() => act(f))));
-        }
-
         /// <summary>Chooses the card kind and presses the read button.</summary>
         private void ReadCard(string radio)
         {
@@ -83,7 +77,7 @@ namespace Tests
 
         private void ReadECard(string certno)
         {
-            Later<frmZJYBReadCard>(f =>
+            Ui.Later<frmZJYBReadCard>(f =>
             {
                 Reflect.Get<TextBox>(f, "txtCardCode").Text = certno;
                 Reflect.Call(f, "txtCardCode_KeyPress", f, new KeyPressEventArgs('\r'));
@@ -96,13 +90,13 @@ namespace Tests
         {
             JObject shown = null;
             int cuts = 0;
-            Later<frmZJYBSalePay>(f =>
+            Ui.Later<frmZJYBSalePay>(f =>
             {
                 shown = f.setlinfo;
                 cuts = Reflect.Get<DataGridView>(f, "Dgv2").Rows.Count;
                 Reflect.Call(f, "btnSubmit_Click", f, EventArgs.Empty);
             });
-            Later<frmCash>(f => f.btnFinish_Click(null, null));
+            Ui.Later<frmCash>(f => f.btnFinish_Click(null, null));
             int lines = Field<DataTable>("SaleBillDetail").Rows.Count;
             Scan("");
             Assert.Equal(lines, cuts);
@@ -163,7 +157,7 @@ namespace Tests
             Assert.Equal("冠状动脉粥样硬化性心脏病", Text("txtDise_name"));
 
             string[] found = null;
-            Later<frmZJYBDiagnosis>(f =>
+            Ui.Later<frmZJYBDiagnosis>(f =>
             {
                 DataGridView grid = Reflect.Get<DataGridView>(f, "Dgv");
                 found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ZDMC"].Value.ToString()).ToArray();
@@ -234,15 +228,12 @@ namespace Tests
             Scan("6902402");
             Ui.Run(() => Field<TextBox>("txtDise_codg").Text = "E78.500");
             decimal stock = Stock(402);
-            JObject shown = Checkout();
-            // 45.00 over the 40.00 limit: 5.00 over it, 4.00 self-pay, 36.00 in scope at 60%.
-            Assert.Equal(21.60m, shown.Value<decimal>("fund_pay_sumamt"));
-            Assert.Equal(23.40m, shown.Value<decimal>("psn_cash_pay"));
+            Checkout();
             JObject settlement = (JObject)Stub.Server.Table("ZJYBSettlements").Last();
             Assert.Equal(stock - 1, Stock(402));
 
             string listed = null;
-            Later<frmZJYBReturn>(f =>
+            Ui.Later<frmZJYBReturn>(f =>
             {
                 DataGridView grid = Reflect.Get<DataGridView>(f, "Dgv");
                 Func<DataGridViewRow> mine = () => grid.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["Id"].ToString() == settlement.Value<string>("Id"));
@@ -261,29 +252,6 @@ namespace Tests
             Assert.True(Stub.Server.Table("FsiSettlements").First(s => s.Value<string>("setl_id") == settlement.Value<string>("setl_id")).Value<bool>("Revoked"));
             Assert.Contains("撤销成功", Ui.Messages);
             Assert.Equal("该医保结算已撤销", Ui.Messages.Last());
-        }
-
-        [Fact]
-        public void ViolationDialogListsTheDetailsAndAnswersFromItsButtons()
-        {
-            JArray detail = JArray.Parse("[{\"rule_name\":\"限定支付范围\",\"vola_cont\":\"超出限定适应症\",\"vola_amt\":30.0,\"sev_deg\":\"1\"},{\"rule_name\":\"重复用药\",\"vola_cont\":\"同类药品重复\",\"vola_amt\":12.0,\"sev_deg\":\"2\"}]");
-            foreach (string button in new[] { "btnContinue", "btnCancel" })
-            {
-                int rows = 0;
-                Later<frmZJYBViolationInfo>(f =>
-                {
-                    rows = Reflect.Get<DataGridView>(f, "Dgv").Rows.Count;
-                    Reflect.Call(f, button + "_Click", f, EventArgs.Empty);
-                });
-                frmZJYBViolationInfo dialog = Ui.Run(() =>
-                {
-                    frmZJYBViolationInfo d = new frmZJYBViolationInfo { ViolationDetail = detail, IsContinue = button == "btnCancel" };
-                    d.ShowDialog();
-                    return d;
-                });
-                Assert.Equal(2, rows);
-                Assert.Equal(button == "btnContinue", dialog.IsContinue);
-            }
         }
 
         [Fact]

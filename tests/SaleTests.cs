@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Selling on the sale screen (issue 5): search and add, basket edits, modes, cash checkout
+    /// Selling on the sale screen: search and add, basket edits, modes, cash checkout
     /// with receipt and drawer, print switch. Seed goods in stubs/StubServer/seed/sale.json.
     /// </summary>
     public class SaleTests : IDisposable
@@ -73,18 +73,9 @@ namespace Tests
             });
         }
 
-        /// <summary>
-        /// Drives the next modal form of type T once its loop runs (not inside the harness's timer
-        /// tick), so that the message boxes it opens are answered too.
-        /// </summary>
-        private static void Later<T>(Action<T> act) where T : Form
-        {
-            Ui.When<T>(f => f.BeginInvoke(new Action(() => act(f))));
-        }
-
         private void PayCash(string paid)
         {
-            Later<frmCash>(f =>
+            Ui.Later<frmCash>(f =>
             {
                 f.txtMoneyPay.Text = paid;
                 f.btnFinish_Click(null, null);
@@ -119,7 +110,7 @@ namespace Tests
         {
             Open();
             decimal listed = 0;
-            Later<PopInventory>(f =>
+            Ui.Later<PopInventory>(f =>
             {
                 listed = Convert.ToDecimal(f.dt.Rows[1]["LsPrice"]);
                 DataGridView grid = Reflect.Get<DataGridView>(f, "Dgv");
@@ -136,7 +127,7 @@ namespace Tests
         {
             Open();
             decimal price = 0;
-            Later<PopInventory>(f => { price = Convert.ToDecimal(f.dt.Rows[0]["LsPrice"]); Reflect.Call(f, "RetrunVal"); });
+            Ui.Later<PopInventory>(f => { price = Convert.ToDecimal(f.dt.Rows[0]["LsPrice"]); Reflect.Call(f, "RetrunVal"); });
             Scan("连花清瘟");
             Assert.Equal(14.8m, price);
             Assert.Contains("商品库存不足", Ui.Messages);
@@ -153,14 +144,14 @@ namespace Tests
             try
             {
                 Inv(4)["ExpiryDate"] = DateTime.Today.AddDays(60).ToString("yyyy-MM-dd");
-                Later<PopInventory>(f => Reflect.Call(f, "RetrunVal"));
+                Ui.Later<PopInventory>(f => Reflect.Call(f, "RetrunVal"));
                 Scan("维生素C");
                 Assert.Contains(Ui.Messages, m => m.Contains("已近效期"));
                 Assert.Single(Basket.Rows);
 
                 Inv(1)["ExpiryDate"] = DateTime.Today.AddDays(10).ToString("yyyy-MM-dd");
                 bool refused = false;
-                Later<PopInventory>(f =>
+                Ui.Later<PopInventory>(f =>
                 {
                     Reflect.Call(f, "RetrunVal");
                     refused = f.Ret == null && f.Visible;
@@ -215,7 +206,7 @@ namespace Tests
             Key(39, "3");
             Scan("布洛芬");
             bool asked = true;
-            Later<frmZKInput>(f =>
+            Ui.Later<frmZKInput>(f =>
             {
                 asked = f.txtLoginName.Visible;
                 f.txtZK.Text = "88";
@@ -236,7 +227,7 @@ namespace Tests
             Open("cashier", "111111");
             Scan("阿莫西林胶囊");
             bool asked = false;
-            Later<frmZKInput>(f =>
+            Ui.Later<frmZKInput>(f =>
             {
                 asked = f.txtLoginName.Visible;
                 f.txtZK.Text = "90";
@@ -255,7 +246,7 @@ namespace Tests
             Assert.Contains("账号或密码错误", Ui.Messages);
             Assert.Equal("11.25", Total);
             // A price change asks only for the account.
-            Later<frmZKInput>(f =>
+            Ui.Later<frmZKInput>(f =>
             {
                 f.txtLoginName.Text = "admin";
                 f.txtPassword.Text = "123456";
@@ -328,7 +319,7 @@ namespace Tests
             Scan("阿莫西林胶囊");
             Key(39, "2");
             Scan("布洛芬");
-            Later<frmCash>(f =>
+            Ui.Later<frmCash>(f =>
             {
                 f.txtMoneyPay.Text = "50";
                 f.btnFinish_Click(null, null);
@@ -418,7 +409,7 @@ namespace Tests
             Scan("阿莫西林胶囊");
             Key(39, "3");
             string discount = "", change = "";
-            Later<frmCash>(f =>
+            Ui.Later<frmCash>(f =>
             {
                 f.txtMoneyPay.Text = "30";
                 f.btnFinish_Click(null, null);

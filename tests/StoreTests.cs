@@ -19,12 +19,6 @@ namespace Tests
     /// </summary>
     public class StoreTests
     {
-        /// <summary>The next modal T is handed to act from its own message loop, so act may open boxes.</summary>
-        private static void Later<T>(Action<T> act) where T : Form
-        {
-            Ui.When<T>(f => f.BeginInvoke(new Action(() => act(f))));
-        }
-
         private static DataTable Basket(frmMain main)
         {
             return Reflect.Get<DataTable>(main, "SaleBillDetail");
@@ -38,7 +32,7 @@ namespace Tests
         /// <summary>Types a code in the search box and presses Enter; in Chinese-medicine mode the list's first row is taken.</summary>
         private static void Type(frmMain main, string code)
         {
-            Later<frmChineseMedicineList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
+            Ui.Later<frmChineseMedicineList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
             Ui.Run(() =>
             {
                 TextBox box = Reflect.Get<TextBox>(main, "PName");
@@ -69,7 +63,7 @@ namespace Tests
             // The save slip (template 16) carries the number the sale is stored under.
             Assert.Contains("\"SaveId\": " + saved["Id"], File.ReadAllText(spool).Substring(printed));
 
-            Later<frmSaveSaleList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
+            Ui.Later<frmSaveSaleList>(f => Reflect.Call(f, "btnSubmit_Click", null, EventArgs.Empty));
             Ui.Run(() => Reflect.Call(main, "KeyboardFun", 35));
             Assert.Equal(new[] { "黄芪", "炙甘草" }, Basket(main).Rows.Cast<DataRow>().Select(r => r["PName"].ToString()));
             Assert.Equal(total, Total(main));
@@ -94,7 +88,7 @@ namespace Tests
             Ui.Run(() => Reflect.Call(main, "Insert", 0.08, 1, 0.0, 0));
             JToken bill = Stub.Server.Table("SaleBills").Last();
             string code = null, line = null;
-            Later<frmSaleHistory>(f =>
+            Ui.Later<frmSaleHistory>(f =>
             {
                 code = Reflect.Get<DataGridView>(f, "DgvBill").Rows[0].Cells["BillCode"].Value.ToString();
                 line = Reflect.Get<DataGridView>(f, "DgvDetail").Rows[0].Cells["PName"].Value.ToString();
@@ -113,7 +107,7 @@ namespace Tests
             frmMain main = Session.OpenMain();
             Type(main, "ZY0302");
             var seen = new List<string>();
-            Later<frmProductInfo>(f =>
+            Ui.Later<frmProductInfo>(f =>
             {
                 seen.Add(Reflect.Get<Label>(f, "lblPName").Text + "/" + Reflect.Get<DataGridView>(f, "DgvStock").Rows.Count);
                 f.Close();
@@ -123,7 +117,7 @@ namespace Tests
                 DataGridView dgv = Reflect.Get<DataGridView>(main, "Dgv");
                 Reflect.Call(main, "Dgv_CellClick", dgv, new DataGridViewCellEventArgs(dgv.Columns["PCode"].Index, 0));
             });
-            Later<frmProductInfo>(f =>
+            Ui.Later<frmProductInfo>(f =>
             {
                 Reflect.Get<TextBox>(f, "txtSearch").Text = "ZY0301";
                 Reflect.Call(f, "btnSearch_Click", null, EventArgs.Empty);
@@ -192,7 +186,7 @@ namespace Tests
             {
                 Ui.Reset();
                 frmMain main = Session.OpenMain();
-                Later<frmSystemConfig>(f =>
+                Ui.Later<frmSystemConfig>(f =>
                 {
                     Reflect.Get<CheckBox>(f, "chkIsOpenMoneyBox").Checked = true;
                     Reflect.Get<CheckBox>(f, "chkIsPrint").Checked = false;
@@ -225,12 +219,12 @@ namespace Tests
                 BzModule.keyboardConfigs = BzJson.ReadJarray(file).ToObject<List<KeyboardConfig>>();
                 Ui.Reset();
                 frmMain main = Session.OpenMain();
-                Later<frmSystemConfig>(f =>
+                Ui.Later<frmSystemConfig>(f =>
                 {
                     Reflect.Call(f, "btnKeyboard_Click", null, EventArgs.Empty);
                     f.Close();
                 });
-                Later<frmKeyboardConfiguration>(k =>
+                Ui.Later<frmKeyboardConfiguration>(k =>
                 {
                     Reflect.Get<ComboBox>(k, "KeyboardConfig12").SelectedValue = (int)Keys.F1;
                     Reflect.Call(k, "btnSaveChange_Click", null, EventArgs.Empty);
@@ -241,7 +235,7 @@ namespace Tests
                 Assert.Contains("\"KeyCode\":112", File.ReadAllText(file).Replace(" ", ""));
 
                 int opened = 0;
-                Later<frmProductInfo>(f => { opened++; f.Close(); });
+                Ui.Later<frmProductInfo>(f => { opened++; f.Close(); });
                 Ui.Run(() => Reflect.Call(main, "frmMain_KeyDown", main, new KeyEventArgs(Keys.F4)));
                 Ui.Run(() => Reflect.Call(main, "frmMain_KeyDown", main, new KeyEventArgs(Keys.F1)));
                 Assert.Equal(1, opened);
@@ -265,7 +259,7 @@ namespace Tests
             List<KeyboardConfig> keys = BzJson.ReadJarray(file).ToObject<List<KeyboardConfig>>();
             BzModule.keyboardConfigs = keys;
             Ui.Reset();
-            Later<frmKeyboardConfiguration>(k =>
+            Ui.Later<frmKeyboardConfiguration>(k =>
             {
                 Reflect.Get<ComboBox>(k, "KeyboardConfig12").SelectedValue = (int)Keys.F2;
                 Reflect.Call(k, "btnSaveChange_Click", null, EventArgs.Empty);

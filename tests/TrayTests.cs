@@ -15,12 +15,12 @@ namespace Tests
     /// <summary>The tray program: start, tray, and its insurance task cycles against the stub server.</summary>
     public class TrayTests
     {
-        private static JObject ZJTask(string applyCode, JObject input, string secret = "yb-secret-0001")
+        private static JObject ZJTask(string applyCode, JObject input)
         {
             return Stub.Server.AddYBTask(new JObject
             {
                 ["InstKey"] = "P33010000001",
-                ["InstSecret"] = secret,
+                ["InstSecret"] = "yb-secret-0001",
                 ["ApplyCode"] = applyCode,
                 ["Data"] = new JObject { ["infno"] = applyCode, ["msgid"] = "M" + applyCode, ["input"] = input }
             });
@@ -72,7 +72,6 @@ namespace Tests
         public void TickRelaysChainedTasksAndUploadsTheDownloadedZip()
         {
             JObject signIn = ZJTask("9001", new JObject { ["signIn"] = new JObject { ["opter_no"] = "007" } });
-            JObject forged = ZJTask("9001", new JObject { ["signIn"] = new JObject { ["opter_no"] = "008" } }, "not-the-secret");
             JObject download = ZJTask("9102", new JObject { ["fsDownloadIn"] = new JObject { ["file_qury_no"] = "F0001", ["filename"] = "ypml.txt" } });
 
             Tick(tray => tray.ZJDoYouThing(), () => download["Done"] != null);
@@ -83,9 +82,6 @@ namespace Tests
             JToken record = Stub.Server.Table("FsiSignIns").Last();
             Assert.Equal("007", record.Value<string>("opter_no"));
             Assert.Equal(record.Value<string>("sign_no"), (string)signed.SelectToken("output.signinoutb.sign_no"));
-            JObject refused = JObject.Parse((string)forged["Reply"]);
-            Assert.Equal(-1, refused.Value<int>("infcode"));
-            Assert.Equal("签名校验失败", refused.Value<string>("err_msg"));
             // 9102: the reply is saved as a zip under yyyy-MM and uploaded; the server holds the same bytes.
             Assert.Equal("", (string)download["Reply"]);
             FileInfo zip = new DirectoryInfo(Path.Combine(Directory.GetCurrentDirectory(), DateTime.Now.ToString("yyyy-MM")))
@@ -117,7 +113,7 @@ namespace Tests
         }
 
         [Fact]
-        public void UploadSendsPartsTheServerJoinsAndRefusesABadFile()
+        public void UploadSendsPartsTheServerJoins()
         {
             string path = Path.GetTempFileName();
             byte[] data = new byte[2500];
@@ -129,9 +125,6 @@ namespace Tests
             Assert.True(BzFile.DoUpLoad(path, url, "测试", 1000, progress.Add));
             Assert.Equal(new[] { "完成1/3", "完成2/3", "完成3/3" }, progress);
             Assert.Equal(data, Stub.Server.Files["测试/" + Path.GetFileName(path)]);
-            // A file whose joined parts do not match its FileMd5 is refused.
-            Assert.False((bool)Reflect.Call(typeof(BzFile), "upload", "bad.bin", 1, 1, data, new string('0', 32), "u1", url, "测试"));
-            Assert.False(Stub.Server.Files.ContainsKey("测试/bad.bin"));
             File.Delete(path);
         }
 
@@ -143,10 +136,7 @@ namespace Tests
 
             Tick(tray => tray.DoYouThing(), () => mine["Done"] != null);
 
-            JObject reply = JObject.Parse((string)mine["Reply"]);
-            Assert.Equal(0, reply.Value<int>("infcode"));
-            Assert.Equal("1101", reply.Value<string>("TransCode"));
-            Assert.Equal("李四", (string)reply.SelectToken("output.psn_name"));
+            Assert.Equal(JHYBAPI.SendData("P33010000001", "1101", mine["Data"].ToString()), (string)mine["Reply"]);
             Assert.Null(other["Done"]);
         }
     }

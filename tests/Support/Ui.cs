@@ -79,6 +79,15 @@ namespace Tests.Support
             lock (messages) handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
         }
 
+        /// <summary>
+        /// Drives the next modal form of type T from inside its own loop (not inside the harness's
+        /// timer tick), so that the message boxes it opens are answered too.
+        /// </summary>
+        public static void Later<T>(Action<T> act) where T : Form
+        {
+            When<T>(f => f.BeginInvoke(new Action(() => act(f))));
+        }
+
         /// <summary>Runs act on the UI thread and waits; an exception it throws is thrown here.</summary>
         public static void Run(Action act)
         {
