@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Pin.WinForm;
 using Xunit;
@@ -58,6 +59,9 @@ namespace Tests
             Assert.Null(BzSQLite.GetSingle("SELECT Qty FROM T WHERE Id = 99"));
             Assert.Equal(3L, BzSQLite.GetSingle("SELECT COUNT(*) FROM T"));
             Assert.Equal(3, BzSQLite.GetDataSet("SELECT * FROM T").Tables["ds"].Rows.Count);
+            // The proc helpers run their text as SQLite has no stored procedures.
+            Assert.Equal(1, BzSQLite.ExecuteProc("UPDATE T SET Qty = @Qty WHERE Id = @Id", new[] { new SQLiteParameter("@Qty", 5), new SQLiteParameter("@Id", 1) }));
+            Assert.Equal(5L, BzSQLite.GetProcSingle("SELECT Qty FROM T WHERE Id = @Id", new[] { new SQLiteParameter("@Id", 1) }));
             // The unparameterised reads rewrap SQLite errors as a plain Exception.
             Exception ex = Assert.ThrowsAny<Exception>(() => BzSQLite.GetDataTable("SELECT * FROM Missing"));
             Assert.Equal(typeof(Exception), ex.GetType());
@@ -157,6 +161,36 @@ namespace Tests
                 byte[] plain = des.CreateDecryptor().TransformFinalBlock(cipher, 0, cipher.Length);
                 Assert.Equal(text, Encoding.UTF8.GetString(plain));
             }
+        }
+
+        [Fact]
+        public void BzLogWritesTheTimeBeforeTheMessage()
+        {
+            string marker = Guid.NewGuid().ToString("N");
+            BzLog.Debug(marker);
+            NLog.LogManager.Flush();
+            string line = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log"), "Debug*.txt")
+                .SelectMany(File.ReadAllLines).Single(l => l.EndsWith(marker));
+            Assert.Matches(@"^\d\d:\d\d:\d\d " + marker + "$", line);
+        }
+
+        [Fact]
+        public void BzHardwareHashesAFileOthersAreReading()
+        {
+            string file = Path.Combine(TempDir(), "id.dll");
+            File.WriteAllText(file, "abc");
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("900150983cd24fb0d6963f7d28e17f72", BzHardware.GetMD5HashFromFile(file));
+        }
+
+        [Fact]
+        public void BzDgvImageColumnsAreBoundAndNamedByTheirField()
+        {
+            DataGridView grid = new DataGridView();
+            grid.Columns.Add(BzDgv.NewImageColumn("图一", "Pic1", null, 20));
+            grid.Columns.Add(BzDgv.NewImageColumn("图二", "Pic2", null, 20));
+            Assert.Equal(new[] { "图一", "Pic1", "图二", "Pic2" },
+                new[] { grid.Columns["Pic1"].HeaderText, grid.Columns["Pic1"].DataPropertyName, grid.Columns["Pic2"].HeaderText, grid.Columns["Pic2"].DataPropertyName });
         }
 
         [Fact]

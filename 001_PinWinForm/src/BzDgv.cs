@@ -181,13 +181,12 @@ namespace Pin.WinForm
         /// <returns></returns>
         public static DataGridViewImageColumn NewImageColumn(string HeaderText, string DataPropertyName, Image IMG, int Width)
         {
-            // HeaderText and DataPropertyName are not applied; every column built here is named
-            // "Column1", so two of them in one grid share that name.
             return new DataGridViewImageColumn
             {
-                HeaderText = "Column1",
+                HeaderText = HeaderText,
+                DataPropertyName = DataPropertyName,
                 Image = IMG,
-                Name = "Column1",
+                Name = DataPropertyName,
                 ReadOnly = true,
                 Width = Width
 

@@ -92,7 +92,7 @@ namespace Pin.WinForm
             // the original exception discarded.
             try
             {
-                FileStream file = new FileStream(fileName, FileMode.Open);
+                FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                 MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(file);
                 file.Close();

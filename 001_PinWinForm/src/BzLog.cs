@@ -23,7 +23,7 @@ namespace Pin.WinForm
             // A new file per level per minute, e.g. Info202401011530.txt under Log next to the
             // program.
             fileTarget.FileName = "${basedir}/Log/${level}${date:format=yyyyMMddHHmm}.txt";
-            fileTarget.Layout = "${date:format=HH\\\\:mm\\\\:ss} ${message}";
+            fileTarget.Layout = "${date:format=HH\\:mm\\:ss} ${message}";
             fileTarget.Encoding = Encoding.UTF8;
             //规则
             var rule1 = new LoggingRule("*", LogLevel.Debug, fileTarget);

@@ -19,13 +19,14 @@ namespace Pin.WinForm
         public static string connectionString { get; set; }
 
         /// <summary>
-        /// Wraps a command with CommandType.StoredProcedure. Null entries in the parameter array
+        /// Wraps a command with CommandType.Text, the only type SQLite runs: the "procedure" is its
+        /// SQL text. Null entries in the parameter array
         /// are skipped, and a null array gives a command with no parameters.
         /// </summary>
         public static SQLiteCommand BuildProcCommand(SQLiteConnection connection, string storedProcName, SQLiteParameter[] parameters)
         {
             SQLiteCommand cmd = new SQLiteCommand(storedProcName, connection);
-            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandType = CommandType.Text;
             if (parameters != null)
                 foreach (SQLiteParameter parameter in parameters)
                 {
@@ -114,7 +115,7 @@ namespace Pin.WinForm
                 connection.Open();
                 using (SQLiteCommand Cmd = new SQLiteCommand(storedProcName, connection))
                 {
-                    Cmd.CommandType = CommandType.StoredProcedure;
+                    Cmd.CommandType = CommandType.Text;
                     int rows = Cmd.ExecuteNonQuery();
                     connection.Close();
                     return rows;
