@@ -351,7 +351,7 @@ namespace Tests
                 string receipt = File.ReadAllText(Path.Combine(dir, "USB001.prn"));
                 Assert.Contains("和平路药店", receipt);
                 Assert.Contains("阿莫西林胶囊", receipt);
-                Assert.Contains("合       计: 25", receipt);
+                Assert.Contains("合       计: 25.00\r\n收       款:25.00\r\n", receipt);
                 Assert.EndsWith("\r\n\u001bp", receipt);
                 Assert.Empty(Ui.Messages);
             }

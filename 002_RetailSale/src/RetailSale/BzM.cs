@@ -86,28 +86,33 @@ namespace RetailSale
                     // ownsHandle is false, so closing the streams leaves the handle open and
                     // CloseHandle below is required.
                     FileStream fs = new FileStream(handle, FileAccess.Write, false);
-                    // Encoding.Default is the system ANSI code page, so Chinese text reaches the
-                    // printer as code-page bytes.
-                    StreamWriter sw = new StreamWriter(fs, Encoding.Default);
-                    sw.AutoFlush = false;
+                    try
+                    {
+                        // Encoding.Default is the system ANSI code page, so Chinese text reaches the
+                        // printer as code-page bytes.
+                        StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                        sw.AutoFlush = false;
 
-                    // ESC 'p' followed by a pin byte and two pulse-timing bytes forms the ESC/POS
-                    // drawer-kick command.
-                    sw.Write((char)(0X1b));//27
-                    sw.Write('p');
-                    sw.Write((char)(0));
-                    sw.Write((char)(0x3C));
-                    sw.Write((char)(0xff));                    
+                        // ESC 'p' followed by a pin byte and two pulse-timing bytes forms the ESC/POS
+                        // drawer-kick command.
+                        sw.Write((char)(0X1b));//27
+                        sw.Write('p');
+                        sw.Write((char)(0));
+                        sw.Write((char)(0x3C));
+                        sw.Write((char)(0xff));                    
 
-                    // AutoFlush is off, so nothing is written until this Flush sends the whole
-                    // command at once.
-                    sw.Flush();
-                    sw.Close();
-                    fs.Close();
-
-                    // Closing the handle releases the exclusive open; skipping it would make the
-                    // next CreateFile on this port fail.
-                    retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                        // AutoFlush is off, so nothing is written until this Flush sends the whole
+                        // command at once.
+                        sw.Flush();
+                        sw.Close();
+                        fs.Close();
+                    }
+                    finally
+                    {
+                        // Closing the handle releases the exclusive open, also when the write
+                        // throws; skipping it would make the next CreateFile on this port fail.
+                        retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                    }
                 }
                 else
                 {
@@ -164,15 +169,20 @@ namespace RetailSale
                     }
 
                     FileStream fs = new FileStream(handle, FileAccess.Write, false);
-                    StreamWriter sw = new StreamWriter(fs, Encoding.Default);
-                    sw.AutoFlush = false;
-                    // The whole receipt is buffered and sent with a single Flush.
-                    sw.Write(PrintData);
-                    sw.Flush();
-                    sw.Close();
-                    fs.Close();
-
-                    retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                    try
+                    {
+                        StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                        sw.AutoFlush = false;
+                        // The whole receipt is buffered and sent with a single Flush.
+                        sw.Write(PrintData);
+                        sw.Flush();
+                        sw.Close();
+                        fs.Close();
+                    }
+                    finally
+                    {
+                        retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                    }
                 }
                 else
                 {
@@ -224,14 +234,19 @@ namespace RetailSale
                     }
 
                     FileStream fs = new FileStream(handle, FileAccess.Write, false);
-                    StreamWriter sw = new StreamWriter(fs, Encoding.Default);
-                    sw.AutoFlush = false;
-                    sw.Write(PrintData);
-                    sw.Flush();
-                    sw.Close();
-                    fs.Close();
-
-                    retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                    try
+                    {
+                        StreamWriter sw = new StreamWriter(fs, Encoding.Default);
+                        sw.AutoFlush = false;
+                        sw.Write(PrintData);
+                        sw.Flush();
+                        sw.Close();
+                        fs.Close();
+                    }
+                    finally
+                    {
+                        retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                    }
                 }
                 else
                 {
@@ -293,15 +308,15 @@ namespace RetailSale
                     mfRPrice = Convert.ToDouble(Row["RPrice"]);                
                     mstrPrice = Convert.ToString(Row["TaxPrice"]);
                     lngPriceSum = lngPriceSum + (mfRPrice - double.Parse(mstrPrice)) * mfQty;
-                    mstrP = string.Format(Row["TaxTotal"].ToString(), "0.00##");
+                    mstrP = string.Format("{0:0.00##}", Convert.ToDouble(Row["TaxTotal"]));
                     // Without IsNoDetail, the total is the sum of every row's TaxTotal.
                     mbTSum += double.Parse(mstrP);
                     Row["PName"] = ConvtStr(Convert.ToString(Row["PName"]), 9, true); 
                     Row["Model"] = ConvtStr(Convert.ToString(Row["Model"]), 4, true);
-                    mstrQty = string.Format(Row["Quantity"].ToString(), "0.###");
+                    mstrQty = string.Format("{0:0.###}", Convert.ToDouble(Row["Quantity"]));
                     // Quantity is padded so that the price starts at a fixed column.
                     mstrQty = ConvtStr(mstrQty, 13, true);
-                    mstrPrice = ConvtStr(string.Format(Row["TaxPrice"].ToString(), "0.00##"), 6, true);
+                    mstrPrice = ConvtStr(string.Format("{0:0.00##}", Convert.ToDouble(Row["TaxPrice"])), 6, true);
                     Row["Batch"] = ConvtStr(Convert.ToString(Row["Batch"]), 12, true);
                     Row["FromPlace"] = ConvtStr(Convert.ToString(Row["FromPlace"]), 20, true);
                     
@@ -321,11 +336,11 @@ namespace RetailSale
             //打印汇总
          
             vstrPrintData += "          \r\n";
-            vstrPrintData += "合       计: " + string.Format((mbTSum.ToString()), "0.00") + "\r\n";
+            vstrPrintData += "合       计: " + string.Format("{0:0.00}", mbTSum) + "\r\n";
             // The amount collected is printed equal to the total, and change is always printed as
             // 0.
-            vstrPrintData += "收       款:" + string.Format(mbTSum.ToString(), "0.00") + "\r\n";
-            vstrPrintData += "找       零:" + string.Format("0", "0.00") + "\r\n";            
+            vstrPrintData += "收       款:" + string.Format("{0:0.00}", mbTSum) + "\r\n";
+            vstrPrintData += "找       零:" + string.Format("{0:0.00}", 0) + "\r\n";            
             vstrPrintData += "          \r\n";
             vstrPrintData += "祝您身体健康！\r\n";
             vstrPrintData += "除药品质量原因外，药品一经售出不得退换。\r\n";            
@@ -351,12 +366,10 @@ namespace RetailSale
             // string throws.
             if (str.Length < IntLen)
             {
-                // Padding adds two spaces per pass until the length exceeds IntLen, so the result
-                // is IntLen+1 or IntLen+2 long. For example, "ab" with 9 gives 10 and "abc" with 9
-                // gives 11.
-                for (; str.Length <= IntLen; )
+                // Shorter strings are padded with spaces to exactly IntLen characters.
+                for (; str.Length < IntLen; )
                 {
-                    str = str + "  ";
+                    str = str + " ";
                 }
             }
             else

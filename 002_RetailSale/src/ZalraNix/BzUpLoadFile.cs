@@ -50,7 +50,7 @@ namespace ZalraNix
                 // WebClient error.
                 if (File.Exists(FilePath))
                 {
-                    System.Byte[] mPostData = MyWebClient.UploadFile(UpWebServerURL + "?filename=" + strFileName, "POST", FilePath);
+                    System.Byte[] mPostData = MyWebClient.UploadFile(UpWebServerURL + "?filename=" + WebUtility.UrlEncode(strFileName), "POST", FilePath);
 
                     // The server's reply body is returned as text, decoded as UTF-8.
                     return System.Text.Encoding.UTF8.GetString(mPostData, 0, mPostData.Length);
@@ -104,11 +104,12 @@ namespace ZalraNix
                     {
                         CharAsc = CharAsc + 65536;
                     }
-                    K1 = 0xFF;
-                    // For example, Asc -12345 becomes 53191 (0xCFC7), whose low byte gives "FF" +
-                    // "C7". Conversion.Hex drops leading zeros, so a low byte of 0x05 gives "FF5".
+                    K1 = CharAsc >> 8;
+                    // For example, Asc -12345 becomes 53191 (0xCFC7), which gives "%CF%C7". The lead
+                    // and trail bytes of a double-byte character are at least 0x81 and 0x40, so each
+                    // Hex has two digits.
                     K2 = CharAsc & 255;
-                    strReturn = strReturn + Conversion.Hex(K1) + Conversion.Hex(K2);
+                    strReturn = strReturn + "%" + Conversion.Hex(K1) + "%" + Conversion.Hex(K2);
                 }
                 else
                 {
