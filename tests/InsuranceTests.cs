@@ -196,6 +196,9 @@ namespace Tests
             });
             string spool = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "spool", "report_default.txt");
             int printed = File.Exists(spool) ? File.ReadAllText(spool).Length : 0;
+            // The special-check and registration records already made go with the insurance sale.
+            Reflect.Set(main, "SID", 31);
+            Reflect.Set(main, "RegisterSaleId", 32);
             JObject shown = Checkout();
 
             // 12.00 (class A) + 30.00 (class B, 10% self-pay): 39.00 in scope, 80% of it from the fund.
@@ -211,6 +214,7 @@ namespace Tests
             Assert.Equal(31.20m, settlement.Value<decimal>("fund_pay_sumamt"));
             JObject bill = (JObject)Stub.Server.Table("SaleBills").First(b => b.Value<int>("Id") == settlement.Value<int>("SaleBillId"));
             Assert.Equal(10.80m - acct, bill.Value<decimal>("TaxPaidSum"));
+            Assert.Equal(new[] { 31, 32 }, new[] { bill.Value<int>("SID"), bill.Value<int>("RegisterSaleId") });
             Assert.Equal(stock400 - 1, Stock(400));
             Assert.Equal(stock401 - 1, Stock(401));
             Assert.Equal(account - acct, Person(ZhangSan).Value<decimal>("crtYearBalc") + Person(ZhangSan).Value<decimal>("calYearBalc"));
@@ -268,6 +272,11 @@ namespace Tests
             JObject unknown = task("X-NOT-LISTED");
             queue.Add(unknown);
 
+            // A round that fails, here on a server that cannot be reached, does not stop later rounds.
+            string api = Pin.WinForm.BzAjax.ApiUrl;
+            Pin.WinForm.BzAjax.ApiUrl = "http://127.0.0.1:1";
+            try { Assert.ThrowsAny<Exception>(() => main.ZJDoYouThing()); }
+            finally { Pin.WinForm.BzAjax.ApiUrl = api; }
             main.ZJDoYouThing();
 
             Assert.True(queue.All(t => t.Value<bool>("Done")));

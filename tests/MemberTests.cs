@@ -224,6 +224,10 @@ namespace Tests
                 Assert.Equal(108, cash.CouponsId);
                 // Member 103 has no card balance.
                 cash.frmCash_KeyDown(cash, new KeyEventArgs(Keys.F4));
+                cash.txtMoneyPay.Text = "";
+                cash.btnFinish_Click(null, null);
+                Assert.Contains("支付金额不能为空", Ui.Messages);
+                cash.txtMoneyPay.Text = "5.00";
                 cash.btnFinish_Click(null, null);
                 Assert.False(cash.IsSuccess);
                 cash.Close();

@@ -91,11 +91,24 @@ namespace Tests
                 Ui.Run(() => Reflect.Call(main, "KeyboardFun", 117));
                 Assert.Equal(1, Reflect.Get<int>(main, "RID"));
                 Assert.Equal("陈明", Reflect.Get<TextBox>(main, "txtUserName").Text);
+                // A prescription line has no cost price; its price can still be changed.
+                Ui.Run(() =>
+                {
+                    DataGridView dgv = Reflect.Get<DataGridView>(main, "Dgv");
+                    dgv.CurrentCell = dgv.Rows[0].Cells["PName"];
+                    Reflect.Get<TextBox>(main, "PName").Text = "20";
+                    Reflect.Call(main, "KeyboardFun", 37);
+                });
+                // An epidemic product asks for its registration alone; the prescription stays bound.
+                Add(main, "6920203");
+                Ui.When<frmSalesRegistration>(f => { Fill(f); Click(f, "btnSubmit"); });
                 Ui.When<frmCash>(f => f.btnFinish_Click(null, null));
                 Ui.Run(() => Reflect.Call(main, "KeyboardFun", 119));
                 JToken bill = T("SaleBills").Last();
                 Assert.Equal(1, bill.Value<int>("RID"));
-                Assert.Equal(new[] { 201, 206 }, bill["Details"].Select(d => d.Value<int>("PID")).OrderBy(p => p));
+                Assert.Equal(T("SpecialSales").Last().Value<int>("Id"), bill.Value<int>("SID"));
+                Assert.Contains(bill["Details"], d => d.Value<decimal>("TaxPrice") == 20m);
+                Assert.Equal(new[] { 201, 203, 206 }, bill["Details"].Select(d => d.Value<int>("PID")).OrderBy(p => p));
                 Assert.Equal(2m, bill["Details"].First(d => d.Value<int>("PID") == 201).Value<decimal>("Quantity"));
             }
             finally { SetStatus(2, 8); Session.Close(); }

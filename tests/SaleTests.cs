@@ -196,6 +196,7 @@ namespace Tests
             Assert.Equal("25.50", Total);
             Key(18);
             Assert.Empty(Basket.Rows);
+            Ui.Run(() => { Reflect.Call(main, "SelectUp"); Reflect.Call(main, "SelectDown"); });
         }
 
         [Fact]
@@ -219,6 +220,16 @@ namespace Tests
             Assert.Equal(11m, Basket.Rows[0]["TaxPrice"]);
             Assert.Equal("48.84", Total);
             Assert.Equal(8.8, Reflect.Get<double>(main, "Rebate"));
+            // A line of quantity 0 keeps a discounted price and adds nothing.
+            Key(39, "0");
+            Ui.Later<frmZKInput>(f =>
+            {
+                f.txtZK.Text = "50";
+                Reflect.Call(f, "Submit");
+            });
+            Key(116);
+            Assert.Equal(9m, Basket.Rows[1]["TaxPrice"]);
+            Assert.Equal("18.75", Total);
         }
 
         [Fact]

@@ -227,6 +227,9 @@ namespace Tests
                 Ui.Later<frmKeyboardConfiguration>(k =>
                 {
                     Reflect.Get<ComboBox>(k, "KeyboardConfig12").SelectedValue = (int)Keys.F1;
+                    // Two functions left without a key are no duplicate.
+                    Reflect.Get<ComboBox>(k, "KeyboardConfig13").SelectedValue = 0;
+                    Reflect.Get<ComboBox>(k, "KeyboardConfig14").SelectedValue = 0;
                     Reflect.Call(k, "btnSaveChange_Click", null, EventArgs.Empty);
                     k.Close();
                 });

@@ -213,7 +213,7 @@ namespace RetailSale
         {
             Checkpay();
 
-            if (PayType4.Checked)
+            if (PayType4.Checked && IsSuccess)
             {
                 if (IsIC) //如果是IC卡,核对余额
                 {
@@ -434,7 +434,8 @@ namespace RetailSale
 
         private void btnCountSmall_Click(object sender, EventArgs e)
         {
-            double Change = double.Parse(txtTotal.Text) - (Math.Floor(double.Parse(txtTotal.Text)));
+            double Pay = double.Parse(txtTotal.Text) - double.Parse(this.txtDiscount.Text);
+            double Change = Pay - Math.Floor(Pay);
             this.txtDiscount.Text = (double.Parse(this.txtDiscount.Text) + Change).ToString(ZERO_FORAMT);
             SetMoneyPay();
             this.btnCountSmall.Enabled = false;

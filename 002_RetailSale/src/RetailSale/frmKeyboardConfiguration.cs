@@ -108,9 +108,8 @@ namespace RetailSale
                 keyboardConfigs.Add(new KeyboardConfig { FunTag = Convert.ToInt32(com.Tag), KeyName = com.Text, KeyCode = (int)com.SelectedValue, FunName = lab.Text.Remove(lab.Text.Length - 1) });
             }
             //重复检测
-            var ss = keyboardConfigs.GroupBy(p => p.KeyName).Select(p => new { KeyName = p.Key, Count = p.Count() });
-            // Grouping is by display name, so two functions both set to "无" also count as a
-            // duplicate and block the save.
+            // Functions left on "无" (key code 0) are unbound, so they are not duplicates.
+            var ss = keyboardConfigs.Where(p => p.KeyCode != 0).GroupBy(p => p.KeyName).Select(p => new { KeyName = p.Key, Count = p.Count() });
             if (ss.Where(p => p.Count > 1).Any())
             {
                 BzMsg.ShowErr(ss.Where(p => p.Count > 1).Select(p => p.KeyName).FirstOrDefault() + "设置重复");

@@ -425,14 +425,20 @@ namespace RetailSale
             if (!ZJYBIsDoing)
             {
                 ZJYBIsDoing = true;
-                RetailYB.ZJYBAPI.FileServiceUrl = BzAjax.ApiUrl + "/Manage/FileUpload/Upload";
-                JObject jObject = BzAjax.Post("/Retail/ZJYBWork/GetSendData", new JObject());
-                if (jObject["IsSend"].Value<byte>() == 1)
+                try
                 {
-                    ZJJHYBDo(jObject);
+                    RetailYB.ZJYBAPI.FileServiceUrl = BzAjax.ApiUrl + "/Manage/FileUpload/Upload";
+                    JObject jObject = BzAjax.Post("/Retail/ZJYBWork/GetSendData", new JObject());
+                    if (jObject["IsSend"].Value<byte>() == 1)
+                    {
+                        ZJJHYBDo(jObject);
+                    }
+                }
+                finally
+                {
+                    ZJYBIsDoing = false;
                 }
             }
-            ZJYBIsDoing = false;
 
         }
         /// <summary>
@@ -853,7 +859,8 @@ namespace RetailSale
         }
         /// <summary>
         /// Sets a new unit price on the current row. A price below a non-zero cost price needs
-        /// confirmation; cost 0 is treated as unknown and not checked.
+        /// confirmation; an empty cost (lines from a prescription, a saved sale or a plan) or cost 0
+        /// is treated as unknown and not checked.
         /// </summary>
         private void ChangePrice(string txtChangePrice)
         {
@@ -862,7 +869,7 @@ namespace RetailSale
                 decimal changePrice = Convert.ToDecimal(txtChangePrice);
 
                 int cRowNumber = Dgv.CurrentRow.Index;
-                var costPrice = Convert.ToDecimal(SaleBillDetail.Rows[cRowNumber]["CostPrice"]);
+                var costPrice = SaleBillDetail.Rows[cRowNumber]["CostPrice"] as decimal? ?? 0;
                 if (costPrice != 0 && changePrice < costPrice)
                 {
                     if (!BzMsg.ShowAsk($"商品【{SaleBillDetail.Rows[cRowNumber]["PName"].ToString()}】销售价【{changePrice}】低于成本价【{costPrice}】是否确认销售？"))
@@ -1008,6 +1015,7 @@ namespace RetailSale
         //数据选中向下
         private void SelectDown()
         {
+            if (Dgv.CurrentRow == null) return;
             int row = Dgv.CurrentRow.Index;
             if (row < Dgv.Rows.Count - 1)
             {
@@ -1025,6 +1033,7 @@ namespace RetailSale
         //数据选中向上
         private void SelectUp()
         {
+            if (Dgv.CurrentRow == null) return;
             int row = Dgv.CurrentRow.Index;
             if (row > 0)
             {
@@ -1408,7 +1417,7 @@ namespace RetailSale
         }
         /// <summary>
         /// Opens one dialog for all pending controls. Any non-zero id it returns counts as success,
-        /// and all four ids are overwritten with the dialog's values.
+        /// and each non-zero id replaces the one kept; ids the dialog left at 0 stay as they were.
         /// </summary>
         private bool SalesRegistration(bool IsMedicinePrescription, bool IsPrescription, bool IsMorphine, bool IsAnaleptic, bool IsEpidemic, bool CanBeClosed, bool IsShowRegister)
         {
@@ -1428,10 +1437,10 @@ namespace RetailSale
             frm.ShowDialog();
             if (frm.RID != 0 || frm.MID != 0 || frm.SID != 0 || frm.RegisterSaleId != 0)
             {
-                RID = frm.RID;
-                MID = frm.MID;
-                SID = frm.SID;
-                RegisterSaleId = frm.RegisterSaleId;
+                if (frm.RID != 0) RID = frm.RID;
+                if (frm.MID != 0) MID = frm.MID;
+                if (frm.SID != 0) SID = frm.SID;
+                if (frm.RegisterSaleId != 0) RegisterSaleId = frm.RegisterSaleId;
                 return true;
             }
             return false;
@@ -1592,8 +1601,8 @@ namespace RetailSale
                         r["Rebate"] = (decimal)frm.SaleZK;
                         r["TaxTotal"] = BzMath.Round(BzMath.Round(Convert.ToDecimal(r["OldTaxPrice"]) * Convert.ToDecimal(r["Quantity"]), 2) * ((decimal)frm.SaleZK / 100), 2);
                         // The unit price is derived back from the rounded total to 8 places, so
-                        // price × qty matches the total. Quantity must not be 0 here.
-                        r["TaxPrice"] = BzMath.Round(Convert.ToDecimal(r["TaxTotal"]) / Convert.ToDecimal(r["Quantity"]), 8);
+                        // price × qty matches the total; a line of quantity 0 takes the discounted price.
+                        r["TaxPrice"] = Convert.ToDecimal(r["Quantity"]) == 0 ? BzMath.Round(Convert.ToDecimal(r["OldTaxPrice"]) * ((decimal)frm.SaleZK / 100), 8) : BzMath.Round(Convert.ToDecimal(r["TaxTotal"]) / Convert.ToDecimal(r["Quantity"]), 8);
                     }
                 }
                 else
@@ -1603,7 +1612,7 @@ namespace RetailSale
                     DataRow r = SaleBillDetail.Select("InventoryId=" + InventoryId)[0];
                     r["Rebate"] = (decimal)frm.SaleZK;
                     r["TaxTotal"] = BzMath.Round(BzMath.Round(Convert.ToDecimal(r["OldTaxPrice"]) * Convert.ToDecimal(r["Quantity"]), 2) * ((decimal)frm.SaleZK / 100), 2);
-                    r["TaxPrice"] = BzMath.Round(Convert.ToDecimal(r["TaxTotal"]) / Convert.ToDecimal(r["Quantity"]), 8);
+                    r["TaxPrice"] = Convert.ToDecimal(r["Quantity"]) == 0 ? BzMath.Round(Convert.ToDecimal(r["OldTaxPrice"]) * ((decimal)frm.SaleZK / 100), 8) : BzMath.Round(Convert.ToDecimal(r["TaxTotal"]) / Convert.ToDecimal(r["Quantity"]), 8);
                 }
                 // The stored bill discount uses the 10-point scale, e.g. 85 → 8.5. Only the last
                 // discount applied is kept.
@@ -2231,12 +2240,16 @@ namespace RetailSale
                 BzJObject.AddJProperty(
                 BzJObject.AddJProperty(
                 BzJObject.AddJProperty(
+                BzJObject.AddJProperty(
+                BzJObject.AddJProperty(
             BzJObject.AddJProperty(new JObject(), "TaxPaidSum", 0),
             "PayType", 0),
             "AuditStatus", 1),
             "VIPID", VIPID),
             "RID", RID),
             "MID", MID),
+            "SID", SID),
+            "RegisterSaleId", RegisterSaleId),
             "Piece", (int)txtPiece.Value),
             "DecoctingToTal", txtDecoctingToTal.Value),
             "IsChineseMedicine", checkChineseMedicine.Checked ? 1 : 0),
