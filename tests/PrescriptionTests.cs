@@ -234,6 +234,21 @@ namespace Tests
             JToken s = T("SpecialSales").Last();
             Assert.Equal(s.Value<int>("Id"), Reflect.Get<int>(main, "SID"));
             Assert.Equal("JH20240601001", s.Value<string>("VisitorId"));
+            // A record without the level and symptom keys keeps the health code and leaves the symptoms unticked.
+            T("JHVisitors").Add(new JObject { ["serialNumber"] = "JH20240601002", ["name"] = "钱亮", ["expandInfo"] = new JArray() });
+            Ui.When<frmSpecialDrugCheck>(f =>
+            {
+                try
+                {
+                    C<ComboBox>(f, "HealthCode").Text = "绿";
+                    C<TextBox>(f, "txtserialNumber").Text = "JH20240601002";
+                    Click(f, "btnSearchUserList");
+                    got = new[] { C<TextBox>(f, "UserName").Text, C<ComboBox>(f, "HealthCode").Text, C<CheckBox>(f, "IsFL").Checked + "," + C<CheckBox>(f, "IsQTZZ").Checked };
+                }
+                finally { f.Close(); }
+            });
+            Ui.Run(() => Reflect.Call(main, "PopCheckSpecial"));
+            Assert.Equal(new[] { "钱亮", "绿", "False,False" }, got);
             Session.Close();
         }
 
@@ -245,6 +260,7 @@ namespace Tests
             byte[] bytes = { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
             string image = Path.Combine(Path.GetTempPath(), "rx_" + Guid.NewGuid().ToString("N") + ".png");
             File.WriteAllBytes(image, bytes);
+            File.WriteAllBytes(image + "2.png", bytes);
             Ui.Run(() => main.IsPrescriptionFile = true);
             frmPrescriptionOnline f = Opened<frmPrescriptionOnline>(() => Reflect.Call(main, "frmPrescriptionOnline"), out Task<object> popped);
             Ui.Run(() => { Fill(f); Click(f, "btnSubmit"); });
@@ -252,15 +268,19 @@ namespace Tests
             Ui.When<frmImportData>(d =>
             {
                 C<ListBox>(d, "lstFiles").Items.Add(image);
+                C<ListBox>(d, "lstFiles").Items.Add(image + "2.png");
                 Click(d, "btnUpload");
             });
             Ui.Run(() => { Click(f, "OK_Button"); Click(f, "btnSubmit"); });
             File.Delete(image);
+            File.Delete(image + "2.png");
 
             Assert.True((bool)Done(popped));
             JToken rx = T("Prescriptions").Last();
             Assert.Equal(rx.Value<int>("Id"), Reflect.Get<int>(main, "RID"));
-            Assert.Equal(bytes, Stub.Server.Files[rx.Value<string>("FileNames")]);
+            string[] names = rx.Value<string>("FileNames").Split(',');
+            Assert.Equal(2, names.Length);
+            Assert.All(names, n => Assert.Equal(bytes, Stub.Server.Files[n]));
             Session.Close();
         }
 

@@ -219,7 +219,7 @@ namespace RetailSale
         private void Login_Load(object sender, EventArgs e)
         {
             
-			CheckVersion();
+			if (!CheckVersion()) return;
 
             this.StartPosition = FormStartPosition.CenterScreen;
             //读取本地登录名

@@ -348,6 +348,7 @@ namespace RetailSale
                             this.comAuditUser2.Enabled = false;
                             BzMsg.ShowMsg("指纹验证成功。");
                         }
+                        frmZZFingerSign.Dispose();
                     }
                     else
                         isNext = true;
@@ -491,8 +492,8 @@ namespace RetailSale
             var expandInfo = visitorInfo["expandInfo"].Value<JArray>();
 
             // The health-code level arrives as text. Only the five known values change HealthCode,
-            // and any other value leaves the current choice as it was.
-            var level = expandInfo.Where(p => p["key"].ToString() == "level").Select(p => p["value"]).FirstOrDefault().ToString();
+            // and any other value, or none, leaves the current choice as it was.
+            var level = expandInfo.Where(p => p["key"].ToString() == "level").Select(p => p.Value<string>("value")).FirstOrDefault();
 
             if (level == "绿码")
             {
@@ -547,12 +548,12 @@ namespace RetailSale
         }
 
         /// <summary>
-        /// Accepts "0" and "1". Any other text is passed to bool.Parse, so it must be "true" or
-        /// "false" in some letter case.
+        /// Accepts "0" and "1", and a missing key (null) is false. Any other text is passed to
+        /// bool.Parse, so it must be "true" or "false" in some letter case.
         /// </summary>
         private bool ConvertToBool(string value)
         {
-            if (value == "0")
+            if (value == "0" || value == null)
             {
                 return false;
             }
@@ -574,14 +575,14 @@ namespace RetailSale
             frmImportData frm = new frmImportData();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();
-            // Every returned path is added as a link over the first four characters of "查看图片".
-            // SavePrescription reads the paths back from LinkData.
+            // Every returned path gets a "查看图片" of its own after those already there, linked over
+            // its four characters. SavePrescription reads the paths back from LinkData.
             if (frm.retString.Count > 0)
             {
-                txtImgPath.Text = "查看图片";
                 foreach (var item in frm.retString)
                 {
-                    txtImgPath.Links.Add(0, 4, item.ToString());
+                    txtImgPath.Text += "查看图片 ";
+                    txtImgPath.Links.Add(txtImgPath.Text.Length - 5, 4, item.ToString());
                 }
             }
         }
