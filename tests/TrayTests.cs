@@ -71,10 +71,30 @@ namespace Tests
         [Fact]
         public void TickRelaysChainedTasksAndUploadsTheDownloadedZip()
         {
-            JObject signIn = ZJTask("9001", new JObject { ["signIn"] = new JObject { ["opter_no"] = "007" } });
+            JObject signIn = ZJTask("9001", new JObject { ["signIn"] = new JObject { ["opter_no"] = "007", ["opter_name"] = "王药师" } });
             JObject download = ZJTask("9102", new JObject { ["fsDownloadIn"] = new JObject { ["file_qury_no"] = "F0001", ["filename"] = "ypml.txt" } });
+            bool busyKept = false;
+            // As on a till whose system code page is 936; the request body goes out in UTF-8.
+            Encoding codePage = Encoding.Default;
+            Reflect.Set(typeof(Encoding), "defaultEncoding", Encoding.GetEncoding(936));
+            try
+            {
+                Tick(tray =>
+                {
+                    // A tick that comes while a run is busy skips it and leaves that run's busy flag.
+                    frmMain.IsDoing = true;
+                    tray.ZJDoYouThing();
+                    busyKept = frmMain.IsDoing;
+                    frmMain.IsDoing = false;
+                    tray.ZJDoYouThing();
+                }, () => download["Done"] != null);
+            }
+            finally
+            {
+                Reflect.Set(typeof(Encoding), "defaultEncoding", codePage);
+            }
 
-            Tick(tray => tray.ZJDoYouThing(), () => download["Done"] != null);
+            Assert.True(busyKept);
 
             JObject signed = JObject.Parse((string)signIn["Reply"]);
             Assert.Equal(0, signed.Value<int>("infcode"));
@@ -137,6 +157,15 @@ namespace Tests
             Tick(tray => tray.DoYouThing(), () => mine["Done"] != null);
 
             Assert.Equal(JHYBAPI.SendData("P33010000001", "1101", mine["Data"].ToString()), (string)mine["Reply"]);
+            JObject reply = JObject.Parse((string)mine["Reply"]);
+            Assert.Equal("P33010000001", (string)reply["InstCode"]);
+            Assert.Equal("李四", (string)reply.SelectToken("output.psn_name"));
+            // The other calls, and the cashier program's copy of them, send the same whole.
+            string data = mine["Data"].ToString();
+            foreach (string sent in new[] { JHYBAPI.ESendData("P33010000001", "1101", data, "P33010000001|02121", "V0"),
+                RetailSale.JHYBAPI.SendData("P33010000001", "1101", data), RetailSale.JHYBAPI.ESendData("P33010000001", "1101", data, "P33010000001|02121", "V0"),
+                RetailSale.JHYBAPI.CSendData("P33010000001", "1101", data, "A12345678") })
+                Assert.Equal("李四", (string)JObject.Parse(sent).SelectToken("output.psn_name"));
             Assert.Null(other["Done"]);
         }
     }

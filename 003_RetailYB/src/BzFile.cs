@@ -22,71 +22,72 @@ namespace RetailYB
         /// </summary>
         public static bool DoUpLoad(string FilePath, string FileServiceUrl, string UpLoadFilePath, int MaxUpLoadSize, Action<string> action)
         {
-            FileStream fr = new FileStream(FilePath, FileMode.Open);
-            long allLength = fr.Length;
-
-            // Hashing the whole file reads the stream to its end, so the position is reset to 0
-            // before any data is read.
-            string MD5File = GetMD5(fr);
-            // One UploadId is shared by every part so the server can join them. With the hyphens
-            // removed it is 32 hex characters.
-            string UploadId = Guid.NewGuid().ToString().Replace("-", "");
-
-            string fileName = Path.GetFileName(FilePath);
-            fr.Position = 0;
-            bool flag = false;
-            if (allLength > MaxUpLoadSize)
+            using (FileStream fr = new FileStream(FilePath, FileMode.Open))
             {
-                var filelen = fr.Length;
-                int skip = 0, per = 0;
-                int PartNumber = 1;
-                // For example, 2,500,000 bytes with MaxUpLoadSize 1,000,000 gives 3 parts, and the
-                // last part is 500,000 bytes.
-                int TotalNumber = (int)Math.Ceiling((decimal)allLength / (decimal)MaxUpLoadSize);
-                while (filelen > 0)
+                long allLength = fr.Length;
+
+                // Hashing the whole file reads the stream to its end, so the position is reset to 0
+                // before any data is read.
+                string MD5File = GetMD5(fr);
+                // One UploadId is shared by every part so the server can join them. With the hyphens
+                // removed it is 32 hex characters.
+                string UploadId = Guid.NewGuid().ToString().Replace("-", "");
+
+                string fileName = Path.GetFileName(FilePath);
+                fr.Position = 0;
+                bool flag = false;
+                if (allLength > MaxUpLoadSize)
                 {
-                    fr.Position = skip;    //移动文件流中的当前指针   
-                    per = 0;
-                    // The last part gets an array sized to the remaining bytes, so PartSize and
-                    // PartMd5 describe only real data.
-                    if (filelen < MaxUpLoadSize)
+                    var filelen = fr.Length;
+                    int skip = 0, per = 0;
+                    int PartNumber = 1;
+                    // For example, 2,500,000 bytes with MaxUpLoadSize 1,000,000 gives 3 parts, and the
+                    // last part is 500,000 bytes.
+                    int TotalNumber = (int)Math.Ceiling((decimal)allLength / (decimal)MaxUpLoadSize);
+                    while (filelen > 0)
                     {
-                        byte[] tempData = new byte[filelen];
-                        per = fr.Read(tempData, 0, Convert.ToInt32(filelen));
-                        flag = upload(fileName, PartNumber, TotalNumber, tempData, MD5File, UploadId, FileServiceUrl, UpLoadFilePath);
+                        fr.Position = skip;    //移动文件流中的当前指针   
+                        per = 0;
+                        // The last part gets an array sized to the remaining bytes, so PartSize and
+                        // PartMd5 describe only real data.
+                        if (filelen < MaxUpLoadSize)
+                        {
+                            byte[] tempData = new byte[filelen];
+                            per = fr.Read(tempData, 0, Convert.ToInt32(filelen));
+                            flag = upload(fileName, PartNumber, TotalNumber, tempData, MD5File, UploadId, FileServiceUrl, UpLoadFilePath);
+                        }
+                        else
+                        {
+                            byte[] tempData = new byte[MaxUpLoadSize];
+                            per = fr.Read(tempData, 0, MaxUpLoadSize);
+                            flag = upload(fileName, PartNumber, TotalNumber, tempData, MD5File, UploadId, FileServiceUrl, UpLoadFilePath);
+                        }
+
+                        // Stops at the first rejected part. Later parts are not sent and false is
+                        // returned.
+                        if (!flag)
+                            break;
+                        action(String.Format("完成{0}/{1}", PartNumber, TotalNumber));
+                        // A zero-byte read ends the loop, so it cannot spin if the stream ends before
+                        // Length said it would.
+                        if (per == 0)
+                            break;
+
+                        skip += per;
+                        filelen -= per;
+
+                        PartNumber++;
                     }
-                    else
-                    {
-                        byte[] tempData = new byte[MaxUpLoadSize];
-                        per = fr.Read(tempData, 0, MaxUpLoadSize);
-                        flag = upload(fileName, PartNumber, TotalNumber, tempData, MD5File, UploadId, FileServiceUrl, UpLoadFilePath);
-                    }
-
-                    // Stops at the first rejected part. Later parts are not sent and false is
-                    // returned.
-                    if (!flag)
-                        break;
-                    action(String.Format("完成{0}/{1}", PartNumber, TotalNumber));
-                    // A zero-byte read ends the loop, so it cannot spin if the stream ends before
-                    // Length said it would.
-                    if (per == 0)
-                        break;
-
-                    skip += per;
-                    filelen -= per;
-
-                    PartNumber++;
                 }
+                else
+                {
+                    // A file no larger than MaxUpLoadSize is sent as part 1 of 1.
+                    byte[] tempData = new byte[(int)allLength];
+                    fr.Read(tempData, 0, (int)allLength);
+                    flag = upload(fileName, 1, 1, tempData, MD5File, UploadId, FileServiceUrl, UpLoadFilePath);
+                }
+                return flag;
             }
-            else
-            {
-                // A file no larger than MaxUpLoadSize is sent as part 1 of 1.
-                byte[] tempData = new byte[(int)allLength];
-                fr.Read(tempData, 0, (int)allLength);
-                flag = upload(fileName, 1, 1, tempData, MD5File, UploadId, FileServiceUrl, UpLoadFilePath);
-            }
-            fr.Close();
-            return flag;
         }
         static bool upload(string fileName, int partNumber, int totalParts, byte[] data, string contentmd5, string UploadId, string FileServiceUrl, string UpLoadFilePath)
         {
@@ -94,12 +95,12 @@ namespace RetailYB
             UploadUrl.Append(FileServiceUrl + string.Format("?PartNumber={0}", partNumber));
             UploadUrl.Append(string.Format("&TotalNumber={0}", totalParts));
             UploadUrl.Append(string.Format("&PartSize={0}", data.Length));
-            UploadUrl.Append("&FileName=" + fileName);
+            UploadUrl.Append("&FileName=" + Uri.EscapeDataString(fileName));
             UploadUrl.Append("&FileMd5=" + contentmd5);
             // Each part carries its own MD5 next to the whole-file MD5.
             UploadUrl.Append("&PartMd5=" + GetMD5(data));
             UploadUrl.Append("&UploadId=" + UploadId);
-            UploadUrl.Append("&FilePath=" + UpLoadFilePath);
+            UploadUrl.Append("&FilePath=" + Uri.EscapeDataString(UpLoadFilePath));
             UploadUrl.Append("&token=YOUR_UPLOAD_TOKEN");
             string UploadResult = string.Empty;
             HttpRequestClient hrc = new HttpRequestClient();

@@ -28,7 +28,7 @@ namespace RetailYB
                 BzLog.Debug("机构编号" + InstCode + ",交易号:" + ApplyCode + "," + data1);
                 // The returned pointer is read as ANSI text up to its first null. That memory
                 // belongs to the DLL and is not freed here.
-                string r = Marshal.PtrToStringAnsi(WebApply(System.Text.Encoding.Default.GetBytes(InstCode), System.Text.Encoding.Default.GetBytes(ApplyCode), System.Text.Encoding.Default.GetBytes(data1), bytes));
+                string r = Marshal.PtrToStringAnsi(WebApply(System.Text.Encoding.Default.GetBytes(InstCode + "\0"), System.Text.Encoding.Default.GetBytes(ApplyCode + "\0"), System.Text.Encoding.Default.GetBytes(data1 + "\0"), bytes));
                 BzLog.Debug(r);
                 return r;
             }
@@ -36,7 +36,7 @@ namespace RetailYB
             {
                 BzLog.Error(ex.Message, ex);
                 // Rethrown after logging, so the caller sees the failure.
-                throw ex;
+                throw;
             }
         }
         public static string ESendData(string InstCode, string ApplyCode, string data1,string Data2,string CardType)
@@ -44,14 +44,14 @@ namespace RetailYB
             try
             {
                 BzLog.Debug("机构编号" + InstCode + ",交易号:" + ApplyCode + "," + data1);
-                string r = Marshal.PtrToStringAnsi(EWebApply(System.Text.Encoding.Default.GetBytes(InstCode), System.Text.Encoding.Default.GetBytes(ApplyCode), System.Text.Encoding.Default.GetBytes(data1), System.Text.Encoding.Default.GetBytes(Data2),System.Text.Encoding.Default.GetBytes(CardType)));
+                string r = Marshal.PtrToStringAnsi(EWebApply(System.Text.Encoding.Default.GetBytes(InstCode + "\0"), System.Text.Encoding.Default.GetBytes(ApplyCode + "\0"), System.Text.Encoding.Default.GetBytes(data1 + "\0"), System.Text.Encoding.Default.GetBytes(Data2 + "\0"),System.Text.Encoding.Default.GetBytes(CardType + "\0")));
                 BzLog.Debug(r);
                 return r;
             }
             catch (Exception ex)
             {
                 BzLog.Error(ex.Message, ex);
-                throw ex;
+                throw;
             }
         }
         /// <summary>
@@ -82,20 +82,26 @@ namespace RetailYB
                 IntPtr res = IntPtr.Zero;
                 // Passed to the DLL as a null pointer.
                 IntPtr Data2 = IntPtr.Zero;
-                res1 = Marshal.PtrToStringAnsi(WebApply2(Result1, Result2, Result3, Data2, Result5));
-                //释放分配的内存
-                Marshal.FreeHGlobal(Result1);
-                Marshal.FreeHGlobal(Result2);
-                Marshal.FreeHGlobal(Result3);
-                Marshal.FreeHGlobal(Data2);
-                Marshal.FreeHGlobal(Result5);
+                try
+                {
+                    res1 = Marshal.PtrToStringAnsi(WebApply2(Result1, Result2, Result3, Data2, Result5));
+                }
+                finally
+                {
+                    //释放分配的内存
+                    Marshal.FreeHGlobal(Result1);
+                    Marshal.FreeHGlobal(Result2);
+                    Marshal.FreeHGlobal(Result3);
+                    Marshal.FreeHGlobal(Data2);
+                    Marshal.FreeHGlobal(Result5);
+                }
                 return res1;
             }
             catch (Exception ex)
             {
                 BzLog.Error(ex.Message, ex);
 
-                throw ex;
+                throw;
             }
         }
         /// <summary>

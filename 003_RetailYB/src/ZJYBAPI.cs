@@ -76,7 +76,7 @@ namespace RetailYB
             Byte[] outMsg = new Byte[75];
             // The native call fills outMsg. Its return value is not checked, and the timestamp
             // argument is always the string "0".
-            ZJ_Hmac_SM3(Encoding.Default.GetBytes(InstKey), Encoding.Default.GetBytes(InstSecret), Encoding.Default.GetBytes("0"), Encoding.Default.GetBytes(postData), outMsg);
+            ZJ_Hmac_SM3(Encoding.Default.GetBytes(InstKey + "\0"), Encoding.Default.GetBytes(InstSecret + "\0"), Encoding.Default.GetBytes("0\0"), Encoding.UTF8.GetBytes(postData + "\0"), outMsg);
             // An ApplyCode missing from GetUrl maps to an empty path, so the request then goes to
             // ApiUrl itself.
             var serviceUrl = ApiUrl + GetUrl(ApplyCode);
@@ -323,7 +323,7 @@ namespace RetailYB
             newdata = BzJObject.AddJProperty(newdata, "data", data);
             // The string this native function returns is ignored, and only the filled buffer is
             // read.
-            NationEcTrans(Encoding.Default.GetBytes(NationEcTranUrl), Encoding.Default.GetBytes(newdata.ToString()), NationEcData);
+            NationEcTrans(Encoding.Default.GetBytes(NationEcTranUrl + "\0"), Encoding.Default.GetBytes(newdata.ToString() + "\0"), NationEcData);
             // TrimEnd strips the unused zero bytes of the 3000-byte buffer. JObject.Parse throws
             // if the device writes nothing or text that is not JSON.
             var outmsg =Encoding.Default.GetString(NationEcData).TrimEnd('\0');
@@ -340,7 +340,7 @@ namespace RetailYB
             Byte[] outMsg = new Byte[3000];
             // The status returned by the reader is not checked, so a failed read surfaces only as
             // a parse error below.
-            ZJ_ReadCardInfo_NoPin(Encoding.Default.GetBytes(reader_type), outMsg);
+            ZJ_ReadCardInfo_NoPin(Encoding.Default.GetBytes(reader_type + "\0"), outMsg);
             var outmsg = Encoding.Default.GetString(outMsg).TrimEnd('\0');                   
             BzLog.Info(outmsg);
             return JObject.Parse(outmsg);

@@ -86,8 +86,8 @@ namespace RetailYB
                 {
                     BzLog.Debug(GetSendResult["ErrorMessage"].ToString());
                 }
+                IsDoing = false;
             }
-            IsDoing = false;
         }
         /// <summary>
         /// Sends one task to the insurer interface and posts the reply back under the task Id. The
@@ -188,8 +188,8 @@ namespace RetailYB
                 {
                     BzLog.Debug(GetSendResult["ErrorMessage"].ToString());
                 }
+                IsDoing = false;
             }
-            IsDoing = false;
         }
         /// <summary>
         /// An exception from SendData is not caught here. It reaches YBDo, and no reply is posted

@@ -3,7 +3,10 @@
  * and return the reply. The reply is built from the input:
  *   {"infcode":0,"InstCode":"..","TransCode":"..",["CardStr" or "CardType":"..",]"output":Data1}
  * (Data1 as it is when it is a JSON object or array, else as a string), or
- *   {"infcode":-1,"err_msg":"机构编号为空"} when InstCode is empty.
+ *   {"infcode":-1,"err_msg":"机构编号为空"} when InstCode is empty, or
+ *   {"infcode":-1,"err_msg":"参数未以零结尾"} when a WebApply or EWebApply argument has no
+ *   terminating zero within its array.
+ * Like the real library it reads each argument as a zero-terminated string.
  * The returned pointer is this library's buffer, valid until the next call. */
 #include <stdint.h>
 #include <stdlib.h>
@@ -12,11 +15,15 @@
 static char *reply;
 static size_t used, size;
 
-/* WebApply and EWebApply get byte arrays without a terminating zero; on 64-bit Mono (and the CLR)
- * the array's length is the 8 bytes just before its first element. */
-static size_t arrlen(const char *p)
+/* WebApply and EWebApply get byte arrays; on 64-bit Mono (and the CLR) the array's length is the
+ * 8 bytes just before its first element. The string is read up to its zero, but only within the
+ * array: with no zero there the length is NOZERO. */
+#define NOZERO ((size_t)-1)
+static size_t arrstr(const char *p)
 {
-    return p ? (size_t)*((const uint64_t *)p - 1) : 0;
+    if (!p) return 0;
+    size_t n = (size_t)*((const uint64_t *)p - 1), l = strnlen(p, n);
+    return l == n ? NOZERO : l;
 }
 
 static void put(const char *s, size_t n)
@@ -57,6 +64,10 @@ static const char *answer(const char *inst, size_t li, const char *trans, size_t
                           const char *data, size_t ld, const char *cardName, const char *card, size_t lc)
 {
     used = 0;
+    if (li == NOZERO || lt == NOZERO || ld == NOZERO || lc == NOZERO) {
+        text("{\"infcode\":-1,\"err_msg\":\"参数未以零结尾\"}");
+        return reply;
+    }
     if (li == 0) {
         text("{\"infcode\":-1,\"err_msg\":\"机构编号为空\"}");
         return reply;
@@ -82,7 +93,7 @@ static const char *answer(const char *inst, size_t li, const char *trans, size_t
 
 const char *WebApply(const char *InstCode, const char *TransCode, const char *Data1, const char *Data2)
 {
-    return answer(InstCode, arrlen(InstCode), TransCode, arrlen(TransCode), Data1, arrlen(Data1), NULL, NULL, 0);
+    return answer(InstCode, arrstr(InstCode), TransCode, arrstr(TransCode), Data1, arrstr(Data1), NULL, NULL, 0);
 }
 
 /* WebApply2 gets zero-terminated strings (Data2 may be a null pointer). */
@@ -94,5 +105,5 @@ const char *WebApply2(const char *InstCode, const char *TransCode, const char *D
 
 const char *EWebApply(const char *InstCode, const char *TransCode, const char *Data1, const char *Data2, const char *CardType)
 {
-    return answer(InstCode, arrlen(InstCode), TransCode, arrlen(TransCode), Data1, arrlen(Data1), "CardType", CardType, arrlen(CardType));
+    return answer(InstCode, arrstr(InstCode), TransCode, arrstr(TransCode), Data1, arrstr(Data1), "CardType", CardType, arrstr(CardType));
 }

@@ -9,8 +9,8 @@
 #include <stdlib.h>
 #include <string.h>
 
-/* Byte arrays come without a terminating zero; on 64-bit Mono (and the CLR) the array's length
- * is the 8 bytes just before its first element. */
+/* Byte arrays come as a pointer to their first element; on 64-bit Mono (and the CLR) the array's
+ * length is the 8 bytes just before it. */
 static size_t arrlen(const unsigned char *p)
 {
     return p ? (size_t)*((const uint64_t *)p - 1) : 0;

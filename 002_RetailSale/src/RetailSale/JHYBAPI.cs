@@ -30,7 +30,7 @@ namespace RetailSale
                 // The strings go to the native library as bytes in the system ANSI code page
                 // (Encoding.Default). The one-byte URL buffer fills the fourth argument of
                 // WebApply.
-                IntPtr ptr = WebApply(System.Text.Encoding.Default.GetBytes(InstCode), System.Text.Encoding.Default.GetBytes(ApplyCode), System.Text.Encoding.Default.GetBytes(data1), URL);
+                IntPtr ptr = WebApply(System.Text.Encoding.Default.GetBytes(InstCode + "\0"), System.Text.Encoding.Default.GetBytes(ApplyCode + "\0"), System.Text.Encoding.Default.GetBytes(data1 + "\0"), URL);
                 // The returned pointer is read as an ANSI string up to its first zero byte. It is
                 // not freed here, so the buffer stays owned by the native library.
                 string StrZ = Marshal.PtrToStringAnsi(ptr);
@@ -60,7 +60,7 @@ namespace RetailSale
                 BzLog.Debug("机构编号" + InstCode + ",交易号:" + ApplyCode + "," + data1);
                 // Same conversion as SendData, but all five arguments come from the caller,
                 // including Data2 and CardType.
-                IntPtr ptr = EWebApply(System.Text.Encoding.Default.GetBytes(InstCode), System.Text.Encoding.Default.GetBytes(ApplyCode), System.Text.Encoding.Default.GetBytes(data1), System.Text.Encoding.Default.GetBytes(Data2), System.Text.Encoding.Default.GetBytes(CardType));
+                IntPtr ptr = EWebApply(System.Text.Encoding.Default.GetBytes(InstCode + "\0"), System.Text.Encoding.Default.GetBytes(ApplyCode + "\0"), System.Text.Encoding.Default.GetBytes(data1 + "\0"), System.Text.Encoding.Default.GetBytes(Data2 + "\0"), System.Text.Encoding.Default.GetBytes(CardType + "\0"));
                 string StrZ = Marshal.PtrToStringAnsi(ptr);
                 BzLog.Debug(StrZ);
                 return StrZ;
@@ -100,16 +100,16 @@ namespace RetailSale
                 // Each argument is copied into its own unmanaged block, which stays alive until
                 // WebApply2 returns.
                 byte[] m1 = gbkTogb18030(InstCode); //分配内存空间
-                IntPtr InstCode_Intptr = mallocIntptr(m1.Length);  //写入数据到分配空间中
+                IntPtr InstCode_Intptr = mallocIntptr(m1.Length + 1);  //写入数据到分配空间中
                 Marshal.Copy(m1, 0, InstCode_Intptr, m1.Length);
                 byte[] m2 = gbkTogb18030(ApplyCode); //分配内存空间
-                IntPtr ApplyCode_Intptr = mallocIntptr(m2.Length);   //写入数据到分配空间中
+                IntPtr ApplyCode_Intptr = mallocIntptr(m2.Length + 1);   //写入数据到分配空间中
                 Marshal.Copy(m2, 0, ApplyCode_Intptr, m2.Length);
                 byte[] m3 = gbkTogb18030(data1); //分配内存空间
-                IntPtr data1_Intptr = mallocIntptr(m3.Length);    //写入数据到分配空间中
+                IntPtr data1_Intptr = mallocIntptr(m3.Length + 1);    //写入数据到分配空间中
                 Marshal.Copy(m3, 0, data1_Intptr, m3.Length);
                 byte[] m4 = gbkTogb18030(CardStr); //分配内存空间
-                IntPtr CardStr_Intptr = mallocIntptr(m4.Length);     //写入数据到分配空间中
+                IntPtr CardStr_Intptr = mallocIntptr(m4.Length + 1);     //写入数据到分配空间中
                 Marshal.Copy(m4, 0, CardStr_Intptr, m4.Length);
                 // Passed as the Data2 argument, so WebApply2 receives a zero pointer there.
                 IntPtr p2 = IntPtr.Zero;
