@@ -40,9 +40,9 @@ namespace RetailSale
             catch (Exception ex)
             {
                 BzLog.Error(ex.Message, ex);
-                // Logged first and then rethrown, so the caller still sees the failure. "throw ex"
-                // restarts the stack trace at this method.
-                throw ex;
+                // Logged first and then rethrown with its own stack trace, so the caller still sees
+                // the failure and where it happened.
+                throw;
             }
         }
         /// <summary>
@@ -68,7 +68,7 @@ namespace RetailSale
             catch (Exception ex)
             {
                 BzLog.Error(ex.Message, ex);
-                throw ex;
+                throw;
             }
         }
         /// <summary>
@@ -113,21 +113,28 @@ namespace RetailSale
                 Marshal.Copy(m4, 0, CardStr_Intptr, m4.Length);
                 // Passed as the Data2 argument, so WebApply2 receives a zero pointer there.
                 IntPtr p2 = IntPtr.Zero;
-                string StrZ = Marshal.PtrToStringAnsi(WebApply2(InstCode_Intptr, ApplyCode_Intptr, data1_Intptr, p2, CardStr_Intptr));
-                // All blocks are released only after the result string has been copied into
-                // managed memory. Freeing them earlier would hand the native call dangling
-                // pointers. FreeHGlobal on a zero pointer does nothing.
-                Marshal.FreeHGlobal(InstCode_Intptr);
-                Marshal.FreeHGlobal(ApplyCode_Intptr);
-                Marshal.FreeHGlobal(data1_Intptr);
-                Marshal.FreeHGlobal(p2);
-                Marshal.FreeHGlobal(CardStr_Intptr);
+                string StrZ;
+                try
+                {
+                    StrZ = Marshal.PtrToStringAnsi(WebApply2(InstCode_Intptr, ApplyCode_Intptr, data1_Intptr, p2, CardStr_Intptr));
+                }
+                finally
+                {
+                    // All blocks are released only after the result string has been copied into
+                    // managed memory, and also when the call throws. Freeing them earlier would
+                    // hand the native call dangling pointers. FreeHGlobal on a zero pointer does nothing.
+                    Marshal.FreeHGlobal(InstCode_Intptr);
+                    Marshal.FreeHGlobal(ApplyCode_Intptr);
+                    Marshal.FreeHGlobal(data1_Intptr);
+                    Marshal.FreeHGlobal(p2);
+                    Marshal.FreeHGlobal(CardStr_Intptr);
+                }
                 return StrZ;
             }
             catch (Exception ex)
             {
                 BzLog.Error(ex.Message, ex);
-                throw ex;
+                throw;
             }
         }
         /// <summary>
