@@ -117,13 +117,13 @@ namespace Pin.WinForm
         {
             string ip = string.Empty;
             IPAddress[] arrIp = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName()).AddressList;
-            foreach (IPAddress ping in arrIp)
+            foreach (IPAddress address in arrIp)
             {
                 // Picks the first IPv4 address; returns an empty string when the host has only
                 // IPv6 or none.
-                if (ping.AddressFamily.ToString() == "InterNetwork")
+                if (address.AddressFamily.ToString() == "InterNetwork")
                 {
-                    ip = ping.ToString();
+                    ip = address.ToString();
                     break;
                 }
             }

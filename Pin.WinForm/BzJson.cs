@@ -25,10 +25,10 @@ namespace Pin.WinForm
             // to write.
             if (!File.Exists(file_path))
             {
-                string dlldir = Path.GetDirectoryName(file_path);
-                if (!string.IsNullOrEmpty(dlldir) && !Directory.Exists(dlldir))
+                string dir = Path.GetDirectoryName(file_path);
+                if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                 {
-                    Directory.CreateDirectory(dlldir);
+                    Directory.CreateDirectory(dir);
                 }
                 File.Create(file_path).Close();
             }

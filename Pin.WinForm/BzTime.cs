@@ -42,11 +42,11 @@ namespace Pin.WinForm
 
         public static TimeSpan DateDiff(DateTime dateBegin, DateTime dateEnd)
         {
-            TimeSpan dateDiff = new TimeSpan(dateBegin.Ticks);
-            TimeSpan dateEnd1 = new TimeSpan(dateEnd.Ticks);
+            TimeSpan begin = new TimeSpan(dateBegin.Ticks);
+            TimeSpan end = new TimeSpan(dateEnd.Ticks);
             // Duration() makes the result always non-negative, so the order of the two arguments
             // does not matter.
-            return dateDiff.Subtract(dateEnd1).Duration();
+            return begin.Subtract(end).Duration();
         }
     }
 }

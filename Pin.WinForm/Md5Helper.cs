@@ -18,12 +18,11 @@ namespace Pin.WinForm
         /// <returns></returns>
         public static string Md5Str32(string str)
         {
-            string pwd = str;
             string md5HashValue = "";
 
             MD5 md5 = MD5.Create(); //实例化一个md5对像
             // 加密后是一个字节类型的数组，这里要注意编码UTF8/Unicode等的选择　
-            byte[] md5Arr = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(pwd));
+            byte[] md5Arr = md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(str));
 
             for (int i = 0; i < md5Arr.Length; i++)
             {
