@@ -1,4 +1,4 @@
-// Stand-in for the store server's insurance task queue, which the tray program (003_RetailYB)
+// Stand-in for the store server's insurance task queue, which the tray program (RetailYB)
 // polls: YBTasks in seed/tray.json, each {Id, Kind "ZJ" or "WN", Store (WN), InstKey, InstSecret,
 // InstCode, ApplyCode, Data}, handed out one by one until its reply is posted back (Reply, Done).
 // A task with a Status (401, or another with an ErrorMessage) is answered with that status instead,
