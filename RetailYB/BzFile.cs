@@ -43,7 +43,7 @@ namespace RetailYB
                     int PartNumber = 1;
                     // For example, 2,500,000 bytes with MaxUpLoadSize 1,000,000 gives 3 parts, and the
                     // last part is 500,000 bytes.
-                    int TotalNumber = (int)Math.Ceiling((decimal)allLength / (decimal)MaxUpLoadSize);
+                    int TotalNumber = (int)Math.Ceiling((decimal)allLength / MaxUpLoadSize);
                     while (filelen > 0)
                     {
                         fr.Position = skip;    //移动文件流中的当前指针   

@@ -79,7 +79,6 @@ namespace RetailYB
                 Marshal.Copy(byte5, 0, Result5, byte5.Length);
 
                 string res1 = "";
-                IntPtr res = IntPtr.Zero;
                 // Passed to the DLL as a null pointer.
                 IntPtr Data2 = IntPtr.Zero;
                 try
@@ -114,7 +113,6 @@ namespace RetailYB
             IntPtr ip1 = Marshal.AllocHGlobal(length);
             byte[] b1 = new byte[length];
             Marshal.Copy(b1, 0, ip1, b1.Length);    //copy到非托管内存
-            Marshal.Copy(b1, 0, ip1, length);    //copy到非托管内存
             return ip1;
         }
         /// <summary>
@@ -132,10 +130,10 @@ namespace RetailYB
         }
         static string getstr(string unicodeString)
         {
-            Encoding utf8 = Encoding.GetEncoding("gb18030");
+            Encoding gb18030 = Encoding.GetEncoding("gb18030");
             Encoding gb2312 = Encoding.GetEncoding("gb2312");
-            byte[] temp = utf8.GetBytes(unicodeString);
-            byte[] temp1 = Encoding.Convert(utf8, gb2312, temp);
+            byte[] temp = gb18030.GetBytes(unicodeString);
+            byte[] temp1 = Encoding.Convert(gb18030, gb2312, temp);
             return gb2312.GetString(temp1);
         }
     }

@@ -58,7 +58,6 @@ namespace RetailYB
                 IsDoing = true;
                 string url = jsonconfig.Value<string>("url");      
                 ZJYBAPI.FileServiceUrl = url + "/Manage/FileUpload/Upload";
-                string StoreKey = jsonconfig.Value<string>("StoreKey");
                
                 string sGetSend = HttpSend.GetByUrl(url + "/Retail/ZJYBOpenWork/GetSendDataAll");
                 JObject GetSendResult = JObject.Parse(sGetSend);
