@@ -1446,7 +1446,7 @@ namespace RetailSale
             return false;
         }
        
-        private bool frmPrescriptionOnline()
+        private bool PopPrescriptionOnline()
         {
             frmPrescriptionOnline frm = new frmPrescriptionOnline();
             frm.dt = SaleBillDetail.Copy();

@@ -262,7 +262,7 @@ namespace Tests
             File.WriteAllBytes(image, bytes);
             File.WriteAllBytes(image + "2.png", bytes);
             Ui.Run(() => main.IsPrescriptionFile = true);
-            frmPrescriptionOnline f = Opened<frmPrescriptionOnline>(() => Reflect.Call(main, "frmPrescriptionOnline"), out Task<object> popped);
+            frmPrescriptionOnline f = Opened<frmPrescriptionOnline>(() => Reflect.Call(main, "PopPrescriptionOnline"), out Task<object> popped);
             Ui.Run(() => { Fill(f); Click(f, "btnSubmit"); });
             Assert.Contains("处方附件不能为空！", Ui.Messages);
             Ui.When<frmImportData>(d =>
@@ -296,7 +296,7 @@ namespace Tests
             Ui.Run(() => main.IsCheckPrescriptionFinger = true);
             try
             {
-                frmPrescriptionOnline f = Opened<frmPrescriptionOnline>(() => Reflect.Call(main, "frmPrescriptionOnline"), out Task<object> popped);
+                frmPrescriptionOnline f = Opened<frmPrescriptionOnline>(() => Reflect.Call(main, "PopPrescriptionOnline"), out Task<object> popped);
                 Ui.Run(() => { Fill(f); C<ComboBox>(f, "comAuditUser").Text = "李收银"; });
                 // No finger on the reader, then the cashier's finger (not a pharmacist's): nothing is saved.
                 foreach (string on in new[] { null, template(2) })

@@ -73,10 +73,10 @@ namespace ZalraNix
         public System.Drawing.Size FrameSize;
         public int MaxFrameRate;
 
-        public DeviceCapabilityInfo(System.Drawing.Size frameSize__1, int maxFrameRate__2)
+        public DeviceCapabilityInfo(System.Drawing.Size frameSize, int maxFrameRate)
         {
-            FrameSize = frameSize__1;
-            MaxFrameRate = maxFrameRate__2;
+            FrameSize = frameSize;
+            MaxFrameRate = maxFrameRate;
         }
         public override string ToString()
         {
