@@ -111,7 +111,7 @@ namespace RetailSale
                     {
                         // Closing the handle releases the exclusive open, also when the write
                         // throws; skipping it would make the next CreateFile on this port fail.
-                        retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                        retval = CloseHandle(handle.ToInt32());
                     }
                 }
                 else
@@ -181,7 +181,7 @@ namespace RetailSale
                     }
                     finally
                     {
-                        retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                        retval = CloseHandle(handle.ToInt32());
                     }
                 }
                 else
@@ -245,7 +245,7 @@ namespace RetailSale
                     }
                     finally
                     {
-                        retval = Convert.ToInt32(CloseHandle(handle.ToInt32()));
+                        retval = CloseHandle(handle.ToInt32());
                     }
                 }
                 else

@@ -149,7 +149,6 @@ namespace RetailSale
             IntPtr outPtr = Marshal.AllocHGlobal(length);
             byte[] outBuffer = new byte[length];
             Marshal.Copy(outBuffer, 0, outPtr, outBuffer.Length);
-            Marshal.Copy(outBuffer, 0, outPtr, length);
             return outPtr;
         }
         /// <summary>
@@ -183,10 +182,10 @@ namespace RetailSale
         {
             // Encodes with gb18030, converts the bytes to gb2312, and decodes again. Characters
             // that gb2312 cannot represent come back as the converter's replacement character.
-            Encoding utf8 = Encoding.GetEncoding("gb18030");
+            Encoding gb18030 = Encoding.GetEncoding("gb18030");
             Encoding gbk = Encoding.GetEncoding("gb2312");
-            byte[] utf8Bytes = utf8.GetBytes(unicodeString);
-            byte[] gbkBytes = Encoding.Convert(utf8, gbk, utf8Bytes);
+            byte[] gb18030Bytes = gb18030.GetBytes(unicodeString);
+            byte[] gbkBytes = Encoding.Convert(gb18030, gbk, gb18030Bytes);
             return gbk.GetString(gbkBytes);
         }
     }

@@ -157,7 +157,7 @@ namespace RetailSale
         {
             // Server configuration is cached in BzModule and read later by Pay and SearchInventory
             // (NearExpiryDay, ZYYP settings).
-            BzModule.systemConfig =JToken.FromObject(BzAjax.Post("/Retail/SystemConfig/GetCacheSystemConfig", BzJObject.AddJProperty(new JObject(), "Id", 0))).ToObject<SystemConfig>();
+            BzModule.systemConfig =BzAjax.Post("/Retail/SystemConfig/GetCacheSystemConfig", BzJObject.AddJProperty(new JObject(), "Id", 0)).ToObject<SystemConfig>();
             // The server flags only turn these features on. A 0 leaves the value from
             // SaleConfig.json unchanged.
             if (BzModule.systemConfig.IsNeedRegistrationSale == 1)
@@ -749,9 +749,9 @@ namespace RetailSale
         //处方获取
         private void PopPrescription()
         {
-            DataTable dt = JsonConvert.DeserializeObject<DataTable>(JToken.FromObject(BzAjax.Post("/Retail/Prescription/GetList",
+            DataTable dt = JsonConvert.DeserializeObject<DataTable>(BzAjax.Post("/Retail/Prescription/GetList",
                 BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "PageNo", "1"), "PageSize", "20"), "Status",
-                new List<int>() { 8 }), "FormType", new List<int>()))).Value<JArray>("Models").ToString());
+                new List<int>() { 8 }), "FormType", new List<int>())).Value<JArray>("Models").ToString());
 
             if (dt.Rows.Count == 1)
             {
@@ -782,9 +782,9 @@ namespace RetailSale
         {
             txtUserName.Text = rdr["UserName"].ToString();
             RID = Convert.ToInt32(rdr["Id"]);
-            DataTable dtdetail = JsonConvert.DeserializeObject<DataTable>(JToken.FromObject(BzAjax.Post("/Retail/Prescription/GetDetail",
+            DataTable dtdetail = JsonConvert.DeserializeObject<DataTable>(BzAjax.Post("/Retail/Prescription/GetDetail",
                 BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "PageNo", "1"), "PageSize", "20"), "Id", RID), "Status",
-                new List<int>()))).Value<JArray>("Models").ToString());
+                new List<int>())).Value<JArray>("Models").ToString());
             // The auto-match call reads RequireQuantity, so the prescribed Quantity is copied into
             // it.
             dtdetail.Columns.Add(new DataColumn("RequireQuantity", typeof(decimal)));
@@ -793,8 +793,8 @@ namespace RetailSale
                 item["RequireQuantity"] = item["Quantity"];
             }
 
-            var dtautomact = JToken.FromObject(BzAjax.PostJArray("/Retail/SaleBill/RequiryAutoMatchInventory",
-                BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "VIPID", VIPID), "AutoMatchInventoryDetail", JToken.FromObject(dtdetail)))).ToObject<DataTable>();
+            var dtautomact = BzAjax.PostJArray("/Retail/SaleBill/RequiryAutoMatchInventory",
+                BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "VIPID", VIPID), "AutoMatchInventoryDetail", JToken.FromObject(dtdetail))).ToObject<DataTable>();
 
             foreach (DataRow r in dtautomact.Rows)
             {
@@ -1055,7 +1055,7 @@ namespace RetailSale
             frm.ShowDialog();
             if (frm.Ret != null)
             {
-                DataTable dt = JToken.FromObject(BzAjax.PostJArray("/Retail/TemporaryStorage/GetDetail", BzJObject.AddJProperty(new JObject(), "Id", frm.Ret["Id"]))).ToObject<DataTable>();
+                DataTable dt = BzAjax.PostJArray("/Retail/TemporaryStorage/GetDetail", BzJObject.AddJProperty(new JObject(), "Id", frm.Ret["Id"])).ToObject<DataTable>();
                 SaleBillDetail.Rows.Clear();
                 foreach (DataRow r in dt.Rows)
                 {
@@ -1780,8 +1780,8 @@ namespace RetailSale
 
             autoMatchInventoryDetail.Rows.Add(dtrow);
 
-            DataTable dtautomact = JToken.FromObject(BzAjax.PostJArray("/Retail/SaleBill/RequiryAutoMatchInventory",
-                BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "VIPID", VIPID), "AutoMatchInventoryDetail", JToken.FromObject(autoMatchInventoryDetail)))).ToObject<DataTable>();
+            DataTable dtautomact = BzAjax.PostJArray("/Retail/SaleBill/RequiryAutoMatchInventory",
+                BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "VIPID", VIPID), "AutoMatchInventoryDetail", JToken.FromObject(autoMatchInventoryDetail))).ToObject<DataTable>();
             if (dtautomact.Rows.Count == 0)
             {
                 BzMsg.ShowErr("活动商品库存不足");
@@ -1858,7 +1858,7 @@ namespace RetailSale
         private void SearchInventory()
         {
             DataTable dt_tmp_test;
-            dt_tmp_test = JsonConvert.DeserializeObject<DataTable>(JToken.FromObject(BzAjax.Post("/Retail/Inventory/InventoryList", BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "PageNo", "1"), "PageSize", "50"), "WarehouseType", WarehouseType), "WarehouseId", "0"), "ProductFlowType", "2"), "PName", PName.Text), "IsChineseMedicine", this.IsChineseMedicine.Checked ? 1 : 0))).Value<JArray>("Models").ToString());
+            dt_tmp_test = JsonConvert.DeserializeObject<DataTable>(BzAjax.Post("/Retail/Inventory/InventoryList", BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "PageNo", "1"), "PageSize", "50"), "WarehouseType", WarehouseType), "WarehouseId", "0"), "ProductFlowType", "2"), "PName", PName.Text), "IsChineseMedicine", this.IsChineseMedicine.Checked ? 1 : 0)).Value<JArray>("Models").ToString());
             if (dt_tmp_test.Rows.Count == 1)//如果只找到一条
             {
                 string ActivityIds = dt_tmp_test.Rows[0]["ActivityIds"].ToString();
@@ -1905,7 +1905,7 @@ namespace RetailSale
             }
             else if (dt_tmp_test.Rows.Count == 0)
             {
-                dt_tmp_test = JsonConvert.DeserializeObject<DataTable>(JToken.FromObject(BzAjax.Post("/Retail/Inventory/ProuctList", BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "PageNo", "1"), "PageSize", "20"), "ProductFlowType", "2"), "PName", PName.Text))).Value<JArray>("Models").ToString());
+                dt_tmp_test = JsonConvert.DeserializeObject<DataTable>(BzAjax.Post("/Retail/Inventory/ProuctList", BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(BzJObject.AddJProperty(new JObject(), "PageNo", "1"), "PageSize", "20"), "ProductFlowType", "2"), "PName", PName.Text)).Value<JArray>("Models").ToString());
                 if (dt_tmp_test.Rows.Count > 0)
                 {
                     PopInventory pi = new PopInventory();
@@ -2572,7 +2572,7 @@ namespace RetailSale
             }
             else if (radioElectronicVoucher.Checked)
             {
-                string mes = $"{json.Value<string>("InstCode")}|02121|{YBTerminalId}|{1}|{"操作员"}||";
+                string mes = $"{json.Value<string>("InstCode")}|02121|{YBTerminalId}|1|操作员||";
                 string jk = "";
                 if (json.Value<string>("ApplyCode") == "YB001")
                 {
@@ -2629,7 +2629,7 @@ namespace RetailSale
             }
             if (ids.Count > 0)
             {
-                DataTable dt = JsonConvert.DeserializeObject<DataTable>(JToken.FromObject(BzAjax.PostJArray("/Retail/ZJYBProduct/GetProductDiagnosis", BzJObject.AddJProperty(new JObject(), "Ids", ids))).ToString());
+                DataTable dt = JsonConvert.DeserializeObject<DataTable>(BzAjax.PostJArray("/Retail/ZJYBProduct/GetProductDiagnosis", BzJObject.AddJProperty(new JObject(), "Ids", ids)).ToString());
                 DgvZ.Columns.Clear();
                 DgvZ.AllowUserToDeleteRows = false;
                 DgvZ.AllowUserToAddRows = false;

@@ -582,7 +582,7 @@ namespace RetailSale
                 foreach (var item in frm.retString)
                 {
                     txtImgPath.Text += "查看图片 ";
-                    txtImgPath.Links.Add(txtImgPath.Text.Length - 5, 4, item.ToString());
+                    txtImgPath.Links.Add(txtImgPath.Text.Length - 5, 4, item);
                 }
             }
         }

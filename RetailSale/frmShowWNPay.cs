@@ -33,7 +33,7 @@ namespace RetailSale
             }
             // The value under "ybjsxx" must be an object. If it is missing, the enumeration
             // throws.
-            foreach (var item in ((JToken)json).Value<JObject>("ybjsxx"))
+            foreach (var item in json.Value<JObject>("ybjsxx"))
             {
                 if (keyValues.Keys.Contains(item.Key))
                 {
