@@ -3,19 +3,14 @@ namespace RetailSale
     /// <summary>
     /// 精麻/精一药品登记:销售登记窗口只显示身份证登记一节
     /// </summary>
-    public partial class frmMorphine : frmSalesRegistration
+    public class frmMorphine : frmSalesRegistration
     {
         public frmMorphine()
         {
             IsMorphine = true;
             CheckRequired();
         }
-    }
-}
-namespace RetailSale
-{
-    public partial class frmMorphine
-    {
+
         private int isNotCheckQuantity;
         /// <summary>
         /// 1:精一管控(不验证数量),其他:麻醉管控
